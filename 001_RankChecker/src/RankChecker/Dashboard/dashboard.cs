@@ -359,6 +359,9 @@ namespace RankChecker.Dashboard
 
             displayInformation();
             paintAllButtons();
+            // Mono stacks the picture box behind the text box over it, hiding the text box and
+            // taking its clicks.
+            addKeyword_TB.BringToFront();
 
             // Docking is set after loading so the control fills the host.
             this.Dock = DockStyle.Fill;

@@ -11,15 +11,20 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
     {
         public Graphs(bool position, MainForm m, SplitContainer dC, Keyword key)
         {
-            this.Dock = DockStyle.Fill;
+            Control graph;
             if (position)
             {
-                this.Controls.Add(new PositionGraph(m, dC, key));
+                graph = new PositionGraph(m, dC, key);
             }
             else
             {
-                this.Controls.Add(new LinkGraph(m, dC, key));
+                graph = new LinkGraph(m, dC, key);
             }
+            // Mono opens a collapsed panel at its smallest size, so the split is moved to give
+            // the lower panel the graph's height.
+            dC.SplitterDistance = Math.Max(dC.Panel1MinSize, dC.Height - dC.SplitterWidth - graph.Height);
+            this.Dock = DockStyle.Fill;
+            this.Controls.Add(graph);
         }
     }
 }
