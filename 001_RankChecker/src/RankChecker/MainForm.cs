@@ -56,7 +56,10 @@ namespace RankChecker
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-
+            // Mono raises Load again each time ShowInTaskbar re-creates the window; the form is
+            // set up once.
+            if (countryList.Count > 0)
+                return;
             countryList.Add(new Country("AFGHANISTAN", "AF", "com.af", ""));
             countryList.Add(new Country("ÅLAND ISLANDS", "AX", ""));
             countryList.Add(new Country("ALBANIA", "AL", ""));
@@ -368,8 +371,8 @@ namespace RankChecker
             // window starts hidden in the tray.
             if (args.Length > 0 && args[0] == "silent")
             {
-                this.WindowState = FormWindowState.Minimized;
                 this.ShowInTaskbar = false;
+                this.WindowState = FormWindowState.Minimized;
                 // The designer has already enabled the timer, so this line does not change whether
                 // the auto-run check happens.
                 autoRunTimer.Enabled = true;
@@ -412,8 +415,8 @@ namespace RankChecker
             if(HaveAutoRunProjects())
             {
                 e.Cancel = true;
-                this.WindowState = FormWindowState.Minimized;
                 this.ShowInTaskbar = false;
+                this.WindowState = FormWindowState.Minimized;
                 return;
             }
 
@@ -624,8 +627,10 @@ namespace RankChecker
                 {
                     // Minimised with no taskbar button, the window is reachable only through the
                     // tray icon.
-                    this.WindowState = FormWindowState.Minimized;
+                    // The taskbar button goes first: Mono re-creates the window for it and waits
+                    // for a minimised window to appear forever.
                     this.ShowInTaskbar = false;
+                    this.WindowState = FormWindowState.Minimized;
                 }
                 else
                 {

@@ -1,0 +1,277 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using RankChecker;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Each test gets an empty data folder for the programs and a Windows Forms
+    /// synchronization context, so that background workers report back on the test's thread.
+    /// </summary>
+    public abstract class TestBase : IDisposable
+    {
+        protected readonly string Data;
+        private readonly List<Form> forms = new List<Form>();
+
+        protected TestBase()
+        {
+            Data = Path.Combine(Path.GetTempPath(), "rc-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Data);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Data);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        /// <summary>
+        /// The main window as Program.Main makes it, shown.
+        /// </summary>
+        protected MainForm StartMain(params string[] args)
+        {
+            MainForm main = new MainForm("-", args);
+            forms.Add(main);
+            main.Show();
+            Ui.Pump(200);
+            return main;
+        }
+
+        /// <summary>
+        /// The files the programs wrote under the data folder.
+        /// </summary>
+        protected string[] DataFiles(string pattern)
+        {
+            return Directory.GetFiles(Data, pattern, SearchOption.AllDirectories);
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form form in forms)
+            {
+                NotifyIcon tray = Ui.Get<NotifyIcon>(form, "trayIcon");
+                if (tray != null)
+                    tray.Dispose();
+                form.Dispose();
+            }
+            Ui.Pump(50);
+            Directory.Delete(Data, true);
+        }
+    }
+
+    public static class Ui
+    {
+        /// <summary>
+        /// Runs action while each modal window that opens meanwhile is handed, in turn, to the
+        /// next answer. A window that no answer is left for is closed and fails the test.
+        /// Returns the titles of the windows answered.
+        /// </summary>
+        public static List<string> Run(Action action, params Action<Form>[] answers)
+        {
+            List<string> titles = new List<string>();
+            List<string> unexpected = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            int next = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || !form.Modal || !seen.Add(form))
+                        continue;
+                    titles.Add(form.Text);
+                    if (next < answers.Length)
+                    {
+                        answers[next++](form);
+                    }
+                    else
+                    {
+                        unexpected.Add(form.Text);
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Empty(unexpected);
+            Assert.Equal(answers.Length, next);
+            return titles;
+        }
+
+        /// <summary>
+        /// An answer that clicks the window's button showing that text.
+        /// </summary>
+        public static Action<Form> Press(string text)
+        {
+            return form => Button(form, text).PerformClick();
+        }
+
+        public static Button Button(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Button button = control as Button;
+                if (button != null && string.Equals(button.Text.Replace("&", ""), text, StringComparison.OrdinalIgnoreCase))
+                    return button;
+                Button inner = Button(control, text);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (watch.ElapsedMilliseconds < milliseconds);
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds, failing after the timeout.
+        /// </summary>
+        public static void PumpUntil(Func<bool> condition, int timeoutMilliseconds = 30000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeoutMilliseconds, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static FieldInfo FieldOf(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return field;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A field of the program's object, private ones included.
+        /// </summary>
+        public static T Get<T>(object target, string name)
+        {
+            FieldInfo field = FieldOf(target.GetType(), name);
+            return field == null ? default(T) : (T)field.GetValue(target);
+        }
+
+        /// <summary>
+        /// Calls a method of the program's object, as the event it handles would.
+        /// </summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (method != null)
+                    return method.Invoke(target, args);
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Raises a click of a menu item or a button's handler with no mouse details.
+        /// </summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// The stand-in web browser, named in the registry as a Windows machine would.
+    /// </summary>
+    public static class Browser
+    {
+        public static readonly string Log = Environment.GetEnvironmentVariable("BROWSER_LOG") ?? Path.Combine(Path.GetTempPath(), "rc-tests-browser.log");
+
+        public static void Install()
+        {
+            Environment.SetEnvironmentVariable("BROWSER_LOG", Log);
+            string browser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/browser/browser"));
+            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"http\shell\open\command"))
+                key.SetValue("", "\"" + browser + "\" \"%1\"");
+            File.Delete(Log);
+        }
+
+        /// <summary>
+        /// The URLs the browser was given, once count of them have arrived.
+        /// </summary>
+        public static string[] Opened(int count)
+        {
+            Ui.PumpUntil(() => File.Exists(Log) && File.ReadAllLines(Log).Length >= count, 10000);
+            return File.ReadAllLines(Log);
+        }
+    }
+
+    /// <summary>
+    /// The stand-in web services, started on a free loopback port; every request of the test
+    /// process goes to them as to an HTTP proxy.
+    /// </summary>
+    public class WebServices : IDisposable
+    {
+        public readonly int Port;
+        private readonly Process process;
+
+        public WebServices()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe") + "\" " + Port) { UseShellExecute = false });
+            Stopwatch watch = Stopwatch.StartNew();
+            while (true)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", Port))
+                        break;
+                }
+                catch (SocketException)
+                {
+                    Assert.True(watch.ElapsedMilliseconds < 20000, "web services did not start");
+                    Thread.Sleep(100);
+                }
+            }
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Port);
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+
+    [CollectionDefinition("web")]
+    public class WebCollection : ICollectionFixture<WebServices>
+    {
+    }
+}
