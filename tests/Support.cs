@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RankChecker;
+using RankChecker.Projects;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -78,6 +79,7 @@ namespace Tests
         {
             List<string> titles = new List<string>();
             List<string> unexpected = new List<string>();
+            Exception failure = null;
             HashSet<Form> seen = new HashSet<Form>();
             int next = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -89,15 +91,26 @@ namespace Tests
                     if (!form.Visible || !form.Modal || !seen.Add(form))
                         continue;
                     titles.Add(form.Text);
-                    if (next < answers.Length)
-                    {
-                        answers[next++](form);
-                    }
-                    else
-                    {
+                    Action<Form> answer = next < answers.Length ? answers[next++] : null;
+                    if (answer == null)
                         unexpected.Add(form.Text);
-                        form.Close();
-                    }
+                    // Answered from the window's own loop, so that the timer goes on meanwhile and
+                    // answers the windows that the answer opens.
+                    form.BeginInvoke((Action)delegate
+                    {
+                        try
+                        {
+                            if (answer == null)
+                                form.Close();
+                            else
+                                answer(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ex;
+                            form.Close();
+                        }
+                    });
                 }
             };
             timer.Start();
@@ -110,6 +123,8 @@ namespace Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                throw new Exception("answer failed", failure);
             Assert.Empty(unexpected);
             Assert.Equal(answers.Length, next);
             return titles;
@@ -201,6 +216,35 @@ namespace Tests
         public static void Click(object target, string handler)
         {
             Call(target, handler, target, EventArgs.Empty);
+        }
+    }
+
+    public static class Samples
+    {
+        /// <summary>
+        /// A project of two keywords, one checked once with a secondary result.
+        /// </summary>
+        public static Project Project(string name)
+        {
+            Project project = new Project(name, "shoes.example");
+            Keyword keyword = new Keyword("running shoes");
+            keyword.Results.Add(Result("running shoes", "2", "-", "2", "http://www.shoes.example", 5, 10));
+            keyword.Results[0].SecResults.Add(new SecondaryResults("running shoes", keyword.Results[0].DateRanked, " - ", "3", " - ", "http://www.shoes.example/trail", 2, 4));
+            project.Keywords.Add(keyword);
+            project.Keywords.Add(new Keyword("hiking boots"));
+            return project;
+        }
+
+        public static Result Result(string keyword, string google, string yahoo, string bing, string page, int backlinks, int pageRank)
+        {
+            Result result = new Result(keyword);
+            result.GoogleRank = google;
+            result.YahooRank = yahoo;
+            result.BingRank = bing;
+            result.DomainPage = page;
+            result.Backlinks = backlinks;
+            result.PageRank = pageRank;
+            return result;
         }
     }
 
