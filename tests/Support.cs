@@ -138,6 +138,18 @@ namespace Tests
             return form => Button(form, text).PerformClick();
         }
 
+        /// <summary>
+        /// An answer to a file dialog: types the path as the file name and presses the button.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path, string button)
+        {
+            return form =>
+            {
+                form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Press(button)(form);
+            };
+        }
+
         public static Button Button(Control parent, string text)
         {
             foreach (Control control in parent.Controls)
