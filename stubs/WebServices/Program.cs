@@ -49,6 +49,8 @@ namespace WebServices
                 {
                     StreamReader reader = new StreamReader(stream, Encoding.ASCII);
                     string[] requestLine = (reader.ReadLine() ?? "").Split(' ');
+                    if (requestLine.Length < 2)
+                        return;
                     string host = null;
                     string line;
                     while (!string.IsNullOrEmpty(line = reader.ReadLine()))
@@ -56,7 +58,7 @@ namespace WebServices
                         if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
                             host = line.Substring(5).Trim();
                     }
-                    Uri uri = requestLine.Length > 1 && requestLine[1].StartsWith("http://") ? new Uri(requestLine[1]) : new Uri("http://" + host + requestLine[1]);
+                    Uri uri = requestLine[1].StartsWith("http://") ? new Uri(requestLine[1]) : new Uri("http://" + host + requestLine[1]);
                     string contentType = "text/html; charset=utf-8";
                     byte[] body = Answer(uri, ref contentType);
                     string status = body == null ? "404 Not Found" : "200 OK";
