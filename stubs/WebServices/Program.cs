@@ -19,7 +19,10 @@ namespace WebServices
 {
     public class Program
     {
-        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>
+        /// The program's folder; the updater starts the setup by a path written with backslashes.
+        /// </summary>
+        private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
         private static Corpus corpus;
 
         public static void Main(string[] args)
