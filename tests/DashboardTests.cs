@@ -203,11 +203,51 @@ namespace Tests
 
             autoRun.Checked = true;
             Assert.True(main.project.AutoRun);
-            Assert.EndsWith(" silent", (string)Registry.CurrentUser.OpenSubKey(run).GetValue("Caldeza"));
+            RegistryKey entries = Registry.CurrentUser.OpenSubKey(run);
+            Assert.EndsWith(".exe silent", (string)entries.GetValue(entries.GetValueNames().Single()));
 
             autoRun.Checked = false;
             Assert.False(main.project.AutoRun);
-            Assert.Null(Registry.CurrentUser.OpenSubKey(run).GetValue("Caldeza"));
+            Assert.Empty(Registry.CurrentUser.OpenSubKey(run).GetValueNames());
+        }
+    
+        [Fact]
+        public void Yahoo_AsksBeforeSlowingTheRun_AndShowsItsColumnOnlyWhenAccepted()
+        {
+            MainForm main = StartMain();
+            dashboard board = Open(main, Samples.Project("Shop"));
+            CheckBox yahoo = Ui.Get<CheckBox>(board, "yahooCHK");
+
+            Ui.Run(() => yahoo.Checked = true, Ui.Press("No"));
+            Assert.False(yahoo.Checked);
+            Assert.False(main.project.AllowYahoo);
+
+            Ui.Run(() => yahoo.Checked = true, Ui.Press("Yes"));
+            Assert.True(main.project.AllowYahoo);
+            Assert.Equal(70, Tree(board).Columns[2].Width);
+        }
+
+        [Fact]
+        public void Export_WritesTheCheckedKeywordsCurrentRanks_OrTheirWholeHistory()
+        {
+            MainForm main = StartMain();
+            Project project = Samples.Project("Shop");
+            Keyword keyword = project.Keywords[0];
+            keyword.Results.Insert(0, Samples.Result("running shoes", "4", "-", "6", "http://www.shoes.example", 3, 10));
+            dashboard board = Open(main, project);
+            Tree(board).Items[0].Checked = true;
+            string current = System.IO.Path.Combine(Data, "current.csv");
+            string history = System.IO.Path.Combine(Data, "history.csv");
+
+            Ui.Run(() => Ui.Click(board, "exportBTN_Click"), Ui.ChooseFile(current, "Save"), Ui.Press("No"));
+            Ui.Run(() => Ui.Click(board, "exportHistoryBTN_Click"), Ui.ChooseFile(history, "Save"), Ui.Press("No"));
+
+            string header = "Date,\"Keyword\",\"Google Position\",\"Yahoo Position\",\"Bing Position\",\"URL\",\"Backlinks\",\"PageRank\"";
+            string first = keyword.Results[0].DateRanked + ",\"running shoes\",\"4\",\"-\",\"6\",\"http://www.shoes.example\",\"3\",\"10\",";
+            string last = keyword.Results[1].DateRanked + ",\"running shoes\",\"2\",\"-\",\"2\",\"http://www.shoes.example\",\"5\",\"10\",";
+            string secondary = keyword.Results[1].DateRanked + ",\"running shoes\",\"3\",\" - \",\" - \",\"http://www.shoes.example/trail\",\"2\",\"4\",";
+            Assert.Equal(new[] { header, last, secondary }, System.IO.File.ReadAllLines(current));
+            Assert.Equal(new[] { header, first, last, secondary }, System.IO.File.ReadAllLines(history));
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using RankChecker;
 using RankChecker.Serial;
 using RankChecker.Settings;
@@ -50,6 +52,24 @@ namespace Tests
             Assert.False(main.ShowInTaskbar);
             // Re-creating the window for the taskbar button does not set the form up again.
             Assert.Equal(countries, main.countryList.Count);
+        }
+    
+        [Fact]
+        public void Closing_WithAnAutoRunProject_HidesToTheTray_AndWritesTheStartAtLogonEntry()
+        {
+            const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+            Registry.CurrentUser.CreateSubKey(run).Close();
+            MainForm main = StartMain();
+            main.project = Samples.Project("Shop");
+            main.project.AutoRun = true;
+            new Serializer(main).doSerialization(true, false, false);
+
+            main.Close();
+
+            Assert.False(main.IsDisposed);
+            Assert.False(main.ShowInTaskbar);
+            RegistryKey entries = Registry.CurrentUser.OpenSubKey(run);
+            Assert.EndsWith(".exe silent", (string)entries.GetValue(entries.GetValueNames().Single()));
         }
     }
 }

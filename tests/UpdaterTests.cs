@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using Update;
 using Xunit;
@@ -13,14 +14,17 @@ namespace Tests
         {
         }
 
+        /// <summary>
+        /// The updater's folder, where its first run wrote version.cfg.
+        /// </summary>
         private string Folder
         {
-            get { return Path.Combine(Data, "Caldeza"); }
+            get { return Path.GetDirectoryName(DataFiles("version.cfg").Single()); }
         }
 
         private void Installed(string version)
         {
-            Directory.CreateDirectory(Folder);
+            new MainForm("").Show();
             File.WriteAllText(Path.Combine(Folder, "version.cfg"), version);
         }
 
@@ -90,7 +94,7 @@ namespace Tests
             Assert.False(program.HasExited);
             program.Kill();
             Assert.Equal("0***9***0", File.ReadAllText(Path.Combine(Folder, "version.cfg")));
-            Assert.False(File.Exists(Path.Combine(Folder, "Caldeza_Setup.exe")));
+            Assert.Empty(DataFiles("*.exe"));
         }
     }
 }
