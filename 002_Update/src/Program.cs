@@ -8,8 +8,6 @@ namespace Update
 		[STAThread]
 		static void Main(string[] args)
 		{
-			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new MainForm(args.Length > 0 ? args[0] : ""));
 		}
 	}

@@ -81,6 +81,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 yMin = Math.Min(0, yMin);
             if (xMax <= xMin) { xMin -= 1; xMax += 1; }
             if (yMax <= yMin) yMax = yMin + 1;
+            // A margin keeps the first and last values off the plot's edges.
+            Axis axisX = ChartAreas.Count > 0 ? ChartAreas[0].AxisX : new Axis();
+            double xPad = axisX.IsMarginVisible ? (xMax - xMin) / 20 : 0;
+            double yPad = axisY.IsMarginVisible ? (yMax - yMin) / 10 : 0;
+            xMin -= xPad;
+            xMax += xPad;
+            yMax += yPad;
+            if (double.IsNaN(axisY.Minimum))
+                yMin -= yPad;
             Rectangle area = PlotArea;
             float x = area.Left + (float)((point.XValue - xMin) / (xMax - xMin) * area.Width);
             float share = (float)((point.YValues[0] - yMin) / (yMax - yMin));

@@ -8,8 +8,6 @@ namespace RankChecker
         [STAThread]
         static void Main(string[] args)
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm("-", args));
         }
     }
