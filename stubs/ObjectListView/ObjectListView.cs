@@ -219,11 +219,14 @@ namespace BrightIdeasSoftware
             RaiseCellClick(e, 2);
         }
 
+        /// <summary>
+        /// A left click on a cell; the right button opens the context menu.
+        /// </summary>
         private void RaiseCellClick(MouseEventArgs e, int clickCount)
         {
             OLVListItem item;
             OLVColumn column;
-            if (CellClick != null && CellAt(e.Location, out item, out column))
+            if (CellClick != null && e.Button == MouseButtons.Left && CellAt(e.Location, out item, out column))
             {
                 CellClickEventArgs args = new CellClickEventArgs();
                 args.ClickCount = clickCount;
