@@ -20,8 +20,11 @@ namespace Tests
     {
         private static readonly Country US = new Country("UNITED STATES", "US", "com", ".com", "en-US");
 
+        private readonly WebServices web;
+
         public RankCheckTests(WebServices web)
         {
+            this.web = web;
         }
 
         private static Result Check(string keyword, bool phrase = false, GeneralSettings general = null, ProxySettings proxy = null)
@@ -88,17 +91,31 @@ namespace Tests
         }
 
         [Fact]
-        public void DeadCustomProxy_IsRemovedOrKept_AsThePolicySays()
+        public void DeadCustomProxy_IsRemovedOrKept_AsThePolicySays_AndTheNextProxyIsTried()
         {
+            IWebProxy direct = WebRequest.DefaultWebProxy;
             foreach (string policy in new[] { "Remove it and retry with a different one", "Skip it and retry with a different one" })
             {
                 ProxySettings proxy = new ProxySettings();
                 proxy.UserCustomHTTPProxy = true;
                 proxy.WhenAProxyFails = policy;
                 proxy.UserProxy.Add(new ProxyC("127.0.0.1", DeadPort(), false));
+                proxy.UserProxy.Add(new ProxyC("127.0.0.1", web.Port, false));
+                Result result = new Result("running shoes");
 
-                Assert.Equal("2", Check("running shoes", proxy: proxy).GoogleRank);
-                Assert.Equal(policy.StartsWith("Skip") ? 1 : 0, proxy.UserProxy.Count);
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", DeadPort());
+                try
+                {
+                    result.calculateGoogleRank("running shoes", "shoes.example", proxy, new GeneralSettings(), US);
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = direct;
+                }
+
+                Assert.Equal("2", result.GoogleRank);
+                Assert.Equal(policy.StartsWith("Skip") ? 2 : 1, proxy.UserProxy.Count);
+                Assert.Equal(web.Port, proxy.UserProxy.Last().Port);
             }
         }
 

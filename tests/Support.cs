@@ -301,7 +301,17 @@ namespace Tests
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe") + "\" " + Port) { UseShellExecute = false });
+            // Its output is drained here, so that it holds no pipe of the test run open, and it
+            // ends with the test process.
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe") + "\" " + Port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            AppDomain.CurrentDomain.ProcessExit += delegate { Dispose(); };
             Stopwatch watch = Stopwatch.StartNew();
             while (true)
             {
@@ -323,8 +333,8 @@ namespace Tests
 
         public void Dispose()
         {
-            process.Kill();
-            process.WaitForExit();
+            if (!process.HasExited)
+                process.Kill();
         }
     }
 

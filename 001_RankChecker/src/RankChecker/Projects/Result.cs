@@ -133,6 +133,9 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.Accept = "*/*";
                                         // Every policy moves on to the next proxy, because the
                                         // loop continues either way. The "Remove" policy differs
                                         // only in recording the index for removal after the
@@ -171,6 +174,9 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.Accept = "*/*";
                                         if (proxySettings.WhenAProxyFails.CompareTo("Skip it and retry with a different one") == 0)
                                         {
                                             continue;
@@ -462,6 +468,9 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.Accept = "*/*";
                                         if (proxySettings.WhenAProxyFails.CompareTo("Skip it and retry with a different one") == 0)
                                         {
                                             continue;
@@ -496,6 +505,9 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.Accept = "*/*";
                                         if (proxySettings.WhenAProxyFails.CompareTo("Skip it and retry with a different one") == 0)
                                         {
                                             continue;
@@ -778,6 +790,10 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Win32)";
+                                        myRequest.Accept = "*/*";
                                         if (proxySettings.WhenAProxyFails.CompareTo("Skip it and retry with a different one") == 0)
                                         {
                                             continue;
@@ -812,6 +828,10 @@ namespace RankChecker.Projects
                                     }
                                     catch
                                     {
+                                        // A sent request cannot be sent again, so the next proxy gets a new one.
+                                        myRequest = (HttpWebRequest)WebRequest.Create(uri);
+                                        myRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Win32)";
+                                        myRequest.Accept = "*/*";
                                         if (proxySettings.WhenAProxyFails.CompareTo("Skip it and retry with a different one") == 0)
                                         {
                                             continue;
