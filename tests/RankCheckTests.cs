@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using RankChecker;
@@ -32,15 +31,6 @@ namespace Tests
             Keyword checkedKeyword = new Keyword(keyword);
             checkedKeyword.getRanksToday(true, true, true, phrase, "shoes.example", proxy ?? new ProxySettings(), general ?? new GeneralSettings(), US, US, US);
             return Assert.Single(checkedKeyword.Results);
-        }
-
-        internal static int DeadPort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         [Fact]
@@ -99,11 +89,11 @@ namespace Tests
                 ProxySettings proxy = new ProxySettings();
                 proxy.UserCustomHTTPProxy = true;
                 proxy.WhenAProxyFails = policy;
-                proxy.UserProxy.Add(new ProxyC("127.0.0.1", DeadPort(), false));
+                proxy.UserProxy.Add(new ProxyC("127.0.0.1", WebServices.FreePort(), false));
                 proxy.UserProxy.Add(new ProxyC("127.0.0.1", web.Port, false));
                 Result result = new Result("running shoes");
 
-                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", DeadPort());
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", WebServices.FreePort());
                 try
                 {
                     result.calculateGoogleRank("running shoes", "shoes.example", proxy, new GeneralSettings(), US);
@@ -131,7 +121,7 @@ namespace Tests
 
             Assert.Equal(8, new Result("x").getBacklinks("www.shoes.example/road"));
             IWebProxy web = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", DeadPort());
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", WebServices.FreePort());
             try
             {
                 Assert.False(new GetIndexItemInfo("key", new[] { "a.example" }).getResponse().isOK());

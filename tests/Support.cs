@@ -297,10 +297,7 @@ namespace Tests
 
         public WebServices()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            Port = FreePort();
             // Its output is drained here, so that it holds no pipe of the test run open, and it
             // ends with the test process.
             process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServices.exe") + "\" " + Port)
@@ -329,6 +326,18 @@ namespace Tests
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Port);
             // The updater never closes its answers, each holding a connection to the proxy.
             ServicePointManager.DefaultConnectionLimit = 100;
+        }
+
+        /// <summary>
+        /// A loopback port that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         public void Dispose()

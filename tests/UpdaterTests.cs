@@ -42,7 +42,7 @@ namespace Tests
         public void GetVersion_WithNoServer_GivesNoVersion()
         {
             IWebProxy web = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", RankCheckTests.DeadPort());
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", WebServices.FreePort());
             try
             {
                 GetVersion version = new GetVersion();

@@ -84,8 +84,7 @@ namespace RankChecker.WelcomeScreen
 		{
 			this.InitializeComponent();
 			Assembly assembly = Assembly.GetExecutingAssembly();
-			AssemblyTitleAttribute title = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute));
-			this.titleLBL.Text = title != null ? title.Title : assembly.GetName().Name;
+			this.titleLBL.Text = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute))).Title;
 			this.versionLBL.Text = "Version " + assembly.GetName().Version.ToString();
 			BitmapRegion.CreateControlRegion(this.okBTN, Resources.button_start_cancel);
 			BitmapRegion.CreateControlRegion(this.closeBTN, Resources.close_24x24);

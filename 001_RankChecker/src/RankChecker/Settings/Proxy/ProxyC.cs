@@ -22,13 +22,8 @@ namespace RankChecker.Settings.Proxy
         { }
 
         public ProxyC(string host, int port, bool authentication)
-        {
-            Host = host;
-            Port = port;
-            Authentication = authentication;
-            Username = string.Empty;
-            Password = string.Empty;
-        }
+            : this(host, port, authentication, string.Empty, string.Empty)
+        { }
 
         public ProxyC(string host, int port, bool authentication, string username, string password)
         {
