@@ -195,20 +195,19 @@ namespace Tests
         [Fact]
         public void AutoRunCheckBox_WritesAndRemovesTheStartAtLogonEntry()
         {
-            const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
-            Registry.CurrentUser.CreateSubKey(run).Close();
+            EmptyRunKey();
             MainForm main = StartMain();
             dashboard board = Open(main, Samples.Project("Shop"));
             CheckBox autoRun = Ui.Get<CheckBox>(board, "autoRunCHK");
 
             autoRun.Checked = true;
             Assert.True(main.project.AutoRun);
-            RegistryKey entries = Registry.CurrentUser.OpenSubKey(run);
+            RegistryKey entries = Registry.CurrentUser.OpenSubKey(RunKey);
             Assert.EndsWith(".exe silent", (string)entries.GetValue(entries.GetValueNames().Single()));
 
             autoRun.Checked = false;
             Assert.False(main.project.AutoRun);
-            Assert.Empty(Registry.CurrentUser.OpenSubKey(run).GetValueNames());
+            Assert.Empty(Registry.CurrentUser.OpenSubKey(RunKey).GetValueNames());
         }
     
         [Fact]

@@ -57,8 +57,7 @@ namespace Tests
         [Fact]
         public void Closing_WithAnAutoRunProject_HidesToTheTray_AndWritesTheStartAtLogonEntry()
         {
-            const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
-            Registry.CurrentUser.CreateSubKey(run).Close();
+            EmptyRunKey();
             MainForm main = StartMain();
             main.project = Samples.Project("Shop");
             main.project.AutoRun = true;
@@ -68,7 +67,7 @@ namespace Tests
 
             Assert.False(main.IsDisposed);
             Assert.False(main.ShowInTaskbar);
-            RegistryKey entries = Registry.CurrentUser.OpenSubKey(run);
+            RegistryKey entries = Registry.CurrentUser.OpenSubKey(RunKey);
             Assert.EndsWith(".exe silent", (string)entries.GetValue(entries.GetValueNames().Single()));
         }
     }

@@ -25,6 +25,23 @@ namespace Tests
     {
         protected readonly string Data;
         private readonly List<Form> forms = new List<Form>();
+        private static readonly HashSet<string> disposedForms = new HashSet<string>();
+        private static Exception uiFailure;
+
+        /// <summary>
+        /// Under Mono a form disposed by an earlier test can still get X messages. The
+        /// ObjectDisposedException they raise is let pass: unhandled it would end the application,
+        /// closing the open forms. Any other exception on the UI thread fails the running test.
+        /// </summary>
+        static TestBase()
+        {
+            Application.ThreadException += (sender, e) =>
+            {
+                ObjectDisposedException late = e.Exception as ObjectDisposedException;
+                if (late == null || !disposedForms.Contains(late.ObjectName))
+                    uiFailure = uiFailure ?? e.Exception;
+            };
+        }
 
         protected TestBase()
         {
@@ -62,9 +79,25 @@ namespace Tests
                 if (tray != null)
                     tray.Dispose();
                 form.Dispose();
+                disposedForms.Add(form.GetType().FullName);
             }
             Ui.Pump(50);
             Directory.Delete(Data, true);
+            Exception failure = uiFailure;
+            uiFailure = null;
+            if (failure != null)
+                throw new Exception("exception on the UI thread", failure);
+        }
+
+        /// <summary>
+        /// The HKCU key of the programs started at logon, emptied: one registry serves the whole run.
+        /// </summary>
+        protected const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+
+        protected static void EmptyRunKey()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(RunKey, false);
+            Registry.CurrentUser.CreateSubKey(RunKey).Close();
         }
     }
 
