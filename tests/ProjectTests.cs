@@ -66,6 +66,9 @@ namespace Tests
             Assert.Equal("http://www.shoes.example/trail", result.SecResults[0].DomainPage);
             Assert.Same(main.countryList.First(c => c.Code == "US"), main.project.GoogleCountry);
             Assert.IsType<dashboard>(main.mainPanel.Controls[0]);
+            // The main window is left usable: enabled, with the loaded dashboard.
+            Assert.True(main.Enabled);
+            Assert.True(main.mainPanel.Controls[0].Enabled);
         }
 
         [Fact]

@@ -144,7 +144,10 @@ namespace RankChecker.WelcomeScreen
                     main.mainPanel.Controls.Clear();
                     main.mainPanel.Controls.Add(new Dashboard.dashboard(main)); //Initialize the User control and add it to the form
                     // The dialog closes only after the switch succeeds. On an exception it stays
-                    // open with the error shown.
+                    // open with the error shown. Mono enables the main window again only when the
+                    // modal loop ends through DialogResult, as the close button's does, not when
+                    // the dialog is disposed inside it.
+                    this.DialogResult = DialogResult.OK;
                     this.Dispose();
                 }
                 catch (Exception ex)
