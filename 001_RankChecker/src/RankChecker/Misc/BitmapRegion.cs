@@ -15,9 +15,6 @@ namespace RankChecker.Misc
         /// </summary>
         public static void CreateControlRegion(Control control, Bitmap bitmap)
         {
-            if (control == null || bitmap == null)
-                return;
-
             control.BackgroundImage = bitmap;
             Region region = new Region(Rectangle.Empty);
             for (int y = 0; y < bitmap.Height; y++)

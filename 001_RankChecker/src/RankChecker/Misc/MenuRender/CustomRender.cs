@@ -18,7 +18,7 @@ namespace RankChecker.Misc.MenuRender
 
         protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
         {
-            if (e.ToolStrip is MenuStrip && background != null)
+            if (e.ToolStrip is MenuStrip)
             {
                 e.Graphics.DrawImage(background, new Rectangle(Point.Empty, e.ToolStrip.Size));
             }

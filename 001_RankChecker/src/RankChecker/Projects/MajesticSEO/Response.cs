@@ -15,7 +15,6 @@ namespace RankChecker.Projects.MajesticSEO
         public Response(string xml)
         {
             XmlDocument document = new XmlDocument();
-            document.XmlResolver = null;
             document.LoadXml(xml);
             XmlElement result = document.DocumentElement;
             code = result.GetAttribute("Code");
