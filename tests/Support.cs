@@ -357,8 +357,6 @@ namespace Tests
                 }
             }
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Port);
-            // The updater never closes its answers, each holding a connection to the proxy.
-            ServicePointManager.DefaultConnectionLimit = 100;
         }
 
         /// <summary>

@@ -83,6 +83,35 @@ namespace Tests
             Assert.Equal("1***0***0", File.ReadAllText(Path.Combine(Folder, "version.cfg")));
         }
 
+        [Theory]
+        [InlineData("http://updates.example/missing.exe")]
+        [InlineData("not an address")]
+        public void NewerVersion_WhoseInstallerCannotBeHad_SaysSo_AndStaysOffered(string installer)
+        {
+            Installed("0***9***0");
+            Process program = Process.Start("sleep", "60");
+            string published = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "version.txt");
+            string line = File.ReadAllText(published);
+            File.WriteAllText(published, line.Replace("http://updates.example/setup.exe", installer));
+            try
+            {
+                var titles = Ui.Run(() =>
+                {
+                    MainForm form = new MainForm(program.Id.ToString());
+                    form.Show();
+                    Ui.PumpUntil(() => form.IsDisposed);
+                }, Ui.Press("OK"), Ui.Press("OK"));
+
+                Assert.Equal("Update available", titles[0]);
+            }
+            finally
+            {
+                File.WriteAllText(published, line);
+            }
+            Assert.Equal("0***9***0", File.ReadAllText(Path.Combine(Folder, "version.cfg")));
+            Assert.False(File.Exists(Path.Combine(Folder, "setup.log")));
+        }
+
         [Fact]
         public void NewerVersion_OnCancel_ChangesNothing()
         {

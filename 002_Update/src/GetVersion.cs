@@ -60,8 +60,11 @@ namespace Update
 			}
 
 			//If the response didn't kill it then return
-			StreamReader sm = new StreamReader(response.GetResponseStream());
-			return sm.ReadToEnd();
+			using (response)
+			using (StreamReader sm = new StreamReader(response.GetResponseStream()))
+			{
+				return sm.ReadToEnd();
+			}
 		}
 
 		private void parseResponse(string response)

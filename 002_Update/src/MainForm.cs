@@ -208,7 +208,7 @@ namespace Update
 				GetVersion remote = new GetVersion();
 
 				//Check for updates
-				if ((version1 < remote.Version1) || (version2 < remote.Version2) || (build < remote.Build))
+				if ((version1 < remote.Version1) || (version1 == remote.Version1 && ((version2 < remote.Version2) || (version2 == remote.Version2 && build < remote.Build))))
 				{
 					//Display the update box
 					this.TopMost = true;
@@ -220,6 +220,10 @@ namespace Update
 						if (this.pID != -1)
 						{
 							UpdateApplication(remote);
+						}
+						else
+						{
+							this.Dispose();
 						}
 					}
 					else
@@ -258,25 +262,17 @@ namespace Update
 				Process p = Process.GetProcessById(this.pID);
 				p.Kill();
 
-				//Update the version.cfg
-				try
-				{
-					StreamWriter sr = new StreamWriter(path + "\\version.cfg", false);
-					sr.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
-					sr.Close();
-				}
-				catch
-				{
-				}
-
-				//Download and update
+				//Download and update; version.cfg is updated once the setup is here
 				WebClient client = new WebClient();
 				client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Completed);
 				client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.ProgressChanged);
-				client.DownloadFileAsync(new Uri(version.installerURL), path + "\\Caldeza_Setup.exe");
+				client.DownloadFileAsync(new Uri(version.installerURL), path + "\\Caldeza_Setup.exe", version);
 			}
 			catch
 			{
+				//Couldn't update
+				MessageBox.Show("Couldn't install the update!");
+				this.Dispose();
 			}
 		}
 		
@@ -297,9 +293,29 @@ namespace Update
 		/// <param name="e"></param>
 		private void Completed(object sender, AsyncCompletedEventArgs e)
 		{
-			//Start the setup file
 			string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Caldeza\\";
-			System.Diagnostics.Process.Start(path + "\\Caldeza_Setup.exe");
+			if (e.Error != null || e.Cancelled)
+			{
+				//No setup was downloaded, so the version stays for the next check
+				MessageBox.Show("Couldn't install the update!");
+			}
+			else
+			{
+				//Update the version.cfg
+				GetVersion version = (GetVersion)e.UserState;
+				try
+				{
+					StreamWriter sr = new StreamWriter(path + "\\version.cfg", false);
+					sr.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
+					sr.Close();
+				}
+				catch
+				{
+				}
+
+				//Start the setup file
+				System.Diagnostics.Process.Start(path + "\\Caldeza_Setup.exe");
+			}
 			
 			//Close the form
 			Thread.Sleep(1000);
