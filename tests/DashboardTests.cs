@@ -86,6 +86,8 @@ namespace Tests
         public void Edit_RefusesAnEmptyName_ThenRenamesTheKeywordAndItsResults()
         {
             MainForm main = StartMain();
+            dashboard empty = Open(main, new Project("Empty", "shoes.example"));
+            Assert.Equal(new[] { "Information" }, Ui.Run(() => Ui.Click(empty, "editBTN_Click"), Ui.Press("OK")));
             dashboard board = Open(main, Samples.Project("Shop"));
             Tree(board).Items[0].Checked = true;
 

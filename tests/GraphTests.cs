@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Microsoft.Win32;
 using RankChecker;
 using RankChecker.Dashboard;
 using RankChecker.Dashboard.GrapsAndStatistics;
@@ -72,6 +73,14 @@ namespace Tests
 
             Ui.Call(graph, "domainLBL_LinkClicked", null, null);
             Assert.Contains("http://shoes.example", Browser.Opened(1));
+            // A browser command without quotes opens nothing, and the click goes on.
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command", true))
+            {
+                string command = (string)key.GetValue("");
+                key.SetValue("", command.Replace("\"", ""));
+                Ui.Call(graph, "domainLBL_LinkClicked", null, null);
+                key.SetValue("", command);
+            }
 
             Ui.Click(graph, "closeBTN_Click");
             Assert.True(split.Panel2Collapsed);

@@ -125,6 +125,14 @@ namespace Tests
             Assert.IsType<welcomeControl>(main.mainPanel.Controls[0]);
             Assert.Null(main.project.UniqueID);
             Assert.False(main.saveProjectToolStripMenuItem.Enabled);
+
+            // A project whose save fails stays open.
+            main.project = Samples.Project("Shoes/Boots");
+            main.mainPanel.Controls.Clear();
+            main.mainPanel.Controls.Add(new dashboard(main));
+            Ui.Run(() => Ui.Click(main, "closeProjectToolStripMenuItem_Click"), Ui.Press("OK"));
+            Assert.Equal("Shoes/Boots", main.project.ProjectName);
+            Assert.IsType<dashboard>(main.mainPanel.Controls[0]);
         }
 
         [Fact]
@@ -141,6 +149,24 @@ namespace Tests
             Assert.Single(DataFiles("Shop-+-*.xml"));
             Assert.Single(DataFiles("generalSettings.xml"));
             Assert.Single(DataFiles("proxySettings.xml"));
+        }
+
+        [Theory]
+        [InlineData("exitToolStripMenuItem_Click")]
+        [InlineData("ExitFromTrayBar")]
+        public void Exit_FromTheMenuOrTheTray_WithAnAutoRunProject_AsksFirst_ThenExits(string handler)
+        {
+            MainForm main = StartMain();
+            main.project = Samples.Project("Shop");
+            main.project.AutoRun = true;
+            Save(main, main.project);
+
+            Ui.Run(() => Ui.Click(main, handler), Ui.Press("No"));
+            Assert.False(main.IsDisposed);
+            Assert.True(Ui.Get<NotifyIcon>(main, "trayIcon").Visible);
+
+            Ui.Run(() => Ui.Click(main, handler), Ui.Press("Yes"));
+            Assert.True(main.IsDisposed);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -203,6 +204,32 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateCheckedKeywords_WaitsForARunningUpdate_AndStopCancelsIt()
+        {
+            MainForm main = StartMain();
+            main.generalSettings.DelaySearches = 0;
+            Project project = ShoeShop();
+            dashboard board = DashboardTests.Open(main, project);
+            TreeListView tree = DashboardTests.Tree(board);
+
+            Ui.Click(board, "startBTN_Click");
+            tree.Items[1].Checked = true;
+            Ui.Click(board, "updateSelectedItemsToolStripMenu_Click");
+            Assert.Equal(3, Ui.Get<ProgressBar>(board, "progressBar").Maximum);
+            WaitForTheRun(board);
+            // The dashboard gave each keyword an empty result, the run one more.
+            Assert.All(project.Keywords, k => Assert.Equal(2, k.Results.Count));
+
+            tree.Items[0].Checked = true;
+            tree.Items[1].Checked = true;
+            Ui.Click(board, "updateSelectedItemsToolStripMenu_Click");
+            Ui.Click(board, "stopBTN_Click");
+            WaitForTheRun(board);
+            Assert.Equal(3, project.Keywords[0].Results.Count);
+            Assert.Equal(2, project.Keywords[1].Results.Count);
+        }
+
+        [Fact]
         public void SecondRunOnTheSameDay_AsksFirst()
         {
             MainForm main = StartMain();
@@ -234,9 +261,12 @@ namespace Tests
                 new Serializer(saver).doSerialization(true, false, false);
             }
 
+            // A file that holds no project is passed over.
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(DataFiles("Due-+-*.xml").Single()), "Empty.xml"), "<SerialProject />");
+
             MainForm main = StartMain("silent");
             main.generalSettings.DelaySearches = 0;
-            Ui.Call(main, "autoRunTimer_Tick", null, EventArgs.Empty);
+            Ui.Run(() => Ui.Call(main, "autoRunTimer_Tick", null, EventArgs.Empty));
             Assert.True(main.hiddenWorking);
             Ui.PumpUntil(() => !main.hiddenWorking);
 
@@ -247,6 +277,14 @@ namespace Tests
             Assert.Equal("2", read.Project.Keywords[0].Results.Single().BingRank);
             read.doDeserial(DataFiles("Done-+-*.xml").Single());
             Assert.Empty(read.Project.Keywords[0].Results);
+
+            // Still running on a later day, it finds the projects due again.
+            read.Project.LatestFullUpdate = DateTime.Now.AddDays(-1);
+            read.doSerial();
+            Ui.Call(main, "autoRunTimer_Tick", null, EventArgs.Empty);
+            Ui.Call(main, "autoRunTimer_Tick", null, EventArgs.Empty);
+            Assert.True(main.hiddenWorking);
+            Ui.PumpUntil(() => !main.hiddenWorking);
         }
     }
 }

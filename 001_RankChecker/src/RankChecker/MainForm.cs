@@ -388,8 +388,10 @@ namespace RankChecker
             {
                 try
                 {
-                    RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                    rk.SetValue("Rankerizer", Application.StartupPath + "\\Rankerizer.exe silent");
+                    using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    {
+                        rk.SetValue("Rankerizer", Application.StartupPath + "\\Rankerizer.exe silent");
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -400,19 +402,22 @@ namespace RankChecker
             {
                 try
                 {
-                    RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                    // DeleteValue throws if the value is absent. The empty catch makes removing an
-                    // entry that is not there a no-op.
-                    rk.DeleteValue("Rankerizer");
+                    using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    {
+                        // DeleteValue throws if the value is absent. The empty catch makes
+                        // removing an entry that is not there a no-op.
+                        rk.DeleteValue("Rankerizer");
+                    }
                 }
                 catch
                 { }
             }
 
             // With auto-run projects present, closing the window only hides it to the tray, and
-            // the app keeps running for the timer. This calls HaveAutoRunProjects a second time,
-            // which reads every project file again.
-            if(HaveAutoRunProjects())
+            // the app keeps running for the timer. Exit, from the menu or the tray, and Windows
+            // shutting down close for real. This calls HaveAutoRunProjects a second time, which
+            // reads every project file again.
+            if(e.CloseReason == CloseReason.UserClosing && HaveAutoRunProjects())
             {
                 e.Cancel = true;
                 this.ShowInTaskbar = false;
@@ -468,7 +473,8 @@ namespace RankChecker
 
         /// <summary>
         /// Saves without any check for an open project beyond the null test. Any exception from the
-        /// serializer is swallowed, and the confirmation box is not shown.
+        /// serializer is swallowed, and after a failed save, which the serializer shows, the
+        /// confirmation box is not shown.
         /// </summary>
         private void saveProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -477,8 +483,10 @@ namespace RankChecker
                 try
                 {
                     Serializer ser = new Serializer(this);
-                    ser.doSerialization(true, false, false);
-                    MessageBox.Show("Project saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    if (ser.doSerialization(true, false, false))
+                    {
+                        MessageBox.Show("Project saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    }
                 }
                 catch
                 { }
@@ -487,7 +495,7 @@ namespace RankChecker
 
         /// <summary>
         /// Saves the current project, swaps the panel back to the welcome control, and starts a
-        /// fresh empty project.
+        /// fresh empty project. A project whose save failed stays open.
         /// </summary>
         private void closeProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -496,7 +504,10 @@ namespace RankChecker
                 try
                 {
                     Serializer ser = new Serializer(this);
-                    ser.doSerialization(true, false, false);
+                    if (!ser.doSerialization(true, false, false))
+                    {
+                        return;
+                    }
                     MessageBox.Show("Project saved!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 }
                 catch
@@ -521,7 +532,7 @@ namespace RankChecker
         
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Close();
+            Application.Exit();
         }
 
         private void zToolStripMenuItem_Click(object sender, EventArgs e)
@@ -535,12 +546,14 @@ namespace RankChecker
             try
             {
                 string sub = @"http\shell\open\command";
-                RegistryKey key = Registry.ClassesRoot.OpenSubKey(sub, false);
-                // Reads the default http handler command and takes the text between its first pair
-                // of double quotes as the executable path. An unquoted command leaves no element
-                // at index 1, and the resulting exception is swallowed by the catch.
-                string path = ((string)key.GetValue(null, null)).Split('"')[1];
-                System.Diagnostics.Process.Start(path, "http://www.vendor.example/support");
+                using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(sub, false))
+                {
+                    // Reads the default http handler command and takes the text between its first
+                    // pair of double quotes as the executable path. An unquoted command leaves no
+                    // element at index 1, and the resulting exception is swallowed by the catch.
+                    string path = ((string)key.GetValue(null, null)).Split('"')[1];
+                    System.Diagnostics.Process.Start(path, "http://www.vendor.example/support");
+                }
             }
             catch
             { }
@@ -557,15 +570,18 @@ namespace RankChecker
         }
 
         /// <summary>
-        /// Tray "Exit" handler. It goes through Close, so the same FormClosing logic (Run entry,
-        /// hide to tray, exit prompt) applies before the tray icon is disposed and the message loop
-        /// is told to end.
+        /// Tray "Exit" handler. It goes through Application.Exit, so the FormClosing logic (Run
+        /// entry, exit prompt) applies, without hiding to the tray. Only when the window has closed
+        /// is the tray icon disposed and the message loop told to end.
         /// </summary>
         private void ExitFromTrayBar(object sender, EventArgs e)
         {
-            this.Close();
-            this.trayIcon.Dispose();
             Application.Exit();
+            if (this.IsDisposed)
+            {
+                this.trayIcon.Dispose();
+                Application.Exit();
+            }
         }
 
         /// <summary>
@@ -651,8 +667,8 @@ namespace RankChecker
             int pos = 0;
             try
             {
-                // Nothing here clears hiddenStarted. The Projects folder is therefore read once
-                // per process, and the waiting list holds only the projects found at that moment.
+                // hiddenStarted is cleared once nothing is left to run, so the Projects folder is
+                // read again on a later tick, and projects due on a later day are found.
                 if (!hiddenStarted)
                 {
                     pos = 1;
@@ -673,6 +689,9 @@ namespace RankChecker
                                 pos = 3;
                                 SerialProject sp = new SerialProject();
                                 sp.doDeserial(xmlPath);
+                                // A file that holds no project is skipped, as HaveAutoRunProjects does.
+                                if (sp.Project == null)
+                                    continue;
 
                                 if(sp.Project.GoogleCountry == null)
                                     sp.Project.GoogleCountry = generalSettings.GoogleCountry;
@@ -780,8 +799,10 @@ namespace RankChecker
                     else
                     {
                         pos = 12;
-                        // Nothing is left to run, so it polls every 300000 ms (5 minutes) instead.
+                        // Nothing is left to run, so it polls every 300000 ms (5 minutes) instead,
+                        // and reads the Projects folder again then.
                         autoRunTimer.Interval = 300000;
+                        hiddenStarted = false;
                     }
                 }
                 pos = 13;
@@ -828,8 +849,9 @@ namespace RankChecker
         private void hiddenWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Set before saving so that the value written to the file makes a later scan on the
-            // same day skip this project.
-            hiddenProject.LatestFullUpdate = DateTime.Now;
+            // same day skip this project. A run that failed is saved unstamped, to be run again.
+            if (e.Error == null)
+                hiddenProject.LatestFullUpdate = DateTime.Now;
             SerialProject sp = new SerialProject();
             sp.Project = hiddenProject;
             sp.doSerial();

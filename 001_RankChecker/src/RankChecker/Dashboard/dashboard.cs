@@ -379,14 +379,14 @@ namespace RankChecker.Dashboard
                     if (((ListViewItem)treeListView.Items[i]).Checked == true)
                     {
                         checkedItems++;
-                        // Keeps the index of the last checked row. The checks above and below make
-                        // sure exactly one row is checked when the list is not empty.
+                        // Keeps the index of the last checked row. The checks below make sure
+                        // exactly one row is checked.
                         selectedItem = i;
                     }
                 }
             }
 
-            if (checkedItems == 0 && treeListView.Items.Count > 0)
+            if (checkedItems == 0)
             {
                 MessageBox.Show("Please check 1 item to edit.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -946,7 +946,7 @@ namespace RankChecker.Dashboard
                 // CancelAsync only sets CancellationPending. The running worker sees it after its
                 // current keyword.
                 worker.CancelAsync();
-                Invoke(new statusDelegate(writeStatus), ("Status: Operation canceled by user! Please wait..."), null);
+                Invoke(new statusDelegate(writeStatus), ("Status: Operation canceled by user! Please wait..."), -1);
             }
         }
 
@@ -976,9 +976,8 @@ namespace RankChecker.Dashboard
                 foreach (string a in keywordsChecked)
                 {
                     packedKeyword = a;
-                    // Only spaces are encoded, as '+'. Other characters go into the URL as they
-                    // are.
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    // Spaces become '+', and characters such as '&', '#', '+' and '%' are escaped.
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     url = string.Empty;
 
@@ -1024,7 +1023,7 @@ namespace RankChecker.Dashboard
                 foreach (string a in keywordsChecked)
                 {
                     packedKeyword = a;
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     if (phraseCHK.Checked)
                     {
@@ -1066,7 +1065,7 @@ namespace RankChecker.Dashboard
                 foreach (string a in keywordsChecked)
                 {
                     packedKeyword = a;
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     if (phraseCHK.Checked)
                     {
@@ -1089,6 +1088,12 @@ namespace RankChecker.Dashboard
 
         private void updateSelectedItemsToolStripMenu_Click(object sender, EventArgs e)
         {
+            // Like the disabled Start button, this waits until the running update has finished.
+            if (worker.IsBusy)
+            {
+                return;
+            }
+
             try
             {
                 List<string> keywordsChecked = new List<string>();
@@ -1134,7 +1139,8 @@ namespace RankChecker.Dashboard
                         treeListView.ClearObjects();
 
                         BackgroundWorker workerThread = new BackgroundWorker();
-                        workerThread = new BackgroundWorker();
+                        // Kept in the field, so that stopBTN_Click cancels this run too.
+                        worker = workerThread;
                         workerThread.WorkerReportsProgress = true;
                         workerThread.WorkerSupportsCancellation = true;
                         workerThread.DoWork += new DoWorkEventHandler(workerSelectedItems_DoWork);
@@ -1406,20 +1412,28 @@ namespace RankChecker.Dashboard
         public static void OpenWebsite(string url)
         {
             // The whole URL is passed as one quoted argument. Its own double quotes, such as those
-            // added for phrase match, become %22 so they cannot end the argument early.
-            Process.Start(GetDefaultBrowserPath(), "\"" + url.Replace("\"", "%22") + "\"");
+            // added for phrase match, become %22 so they cannot end the argument early. As on the
+            // welcome screen, a missing key or a command without quotes opens nothing.
+            try
+            {
+                Process.Start(GetDefaultBrowserPath(), "\"" + url.Replace("\"", "%22") + "\"");
+            }
+            catch
+            {
+            }
         }
 
         private static string GetDefaultBrowserPath()
         {
             string key = @"http\shell\open\command";
-            RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key, false);
-
-            // The default value of HKCR\http\shell\open\command must begin with a quoted
-            // executable path. Splitting on '"' then puts that path at index 1. For example,
-            // "C:\x\browser.exe" -- "%1" yields C:\x\browser.exe. An unquoted value gives a
-            // one-element array, so [1] throws, and a missing key gives a null registryKey.
-            return ((string)registryKey.GetValue(null, null)).Split('"')[1];
+            using (RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key, false))
+            {
+                // The default value of HKCR\http\shell\open\command must begin with a quoted
+                // executable path. Splitting on '"' then puts that path at index 1. For example,
+                // "C:\x\browser.exe" -- "%1" yields C:\x\browser.exe. An unquoted value gives a
+                // one-element array, so [1] throws, and a missing key gives a null registryKey.
+                return ((string)registryKey.GetValue(null, null)).Split('"')[1];
+            }
         }
 
         public enum ProgressBarTextLocation
@@ -1635,7 +1649,7 @@ namespace RankChecker.Dashboard
                 if (e.ClickCount == 1 && e.Column.Text.CompareTo("Google") == 0)
                 {
                     string packedKeyword = e.Item.Text;
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     string url = string.Empty;
 
@@ -1655,7 +1669,7 @@ namespace RankChecker.Dashboard
                 if (e.ClickCount == 1 && e.Column.Text.CompareTo("Yahoo") == 0)
                 {
                     string packedKeyword = e.Item.Text;
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     if (phraseCHK.Checked)
                     {
@@ -1694,7 +1708,7 @@ namespace RankChecker.Dashboard
                         }
                     }
 
-                    packedKeyword = packedKeyword.Replace(' ', '+');
+                    packedKeyword = System.Web.HttpUtility.UrlEncode(packedKeyword);
 
                     if (phraseCHK.Checked)
                     {
@@ -1779,8 +1793,10 @@ namespace RankChecker.Dashboard
                     // Writes the per-user Run entry so the program starts at logon with the
                     // "silent" argument. Registry failures are ignored, and the project flag is
                     // still set.
-                    RegistryKey registry = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                    registry.SetValue("Caldeza", Application.StartupPath + "\\Caldeza.exe silent");
+                    using (RegistryKey registry = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    {
+                        registry.SetValue("Caldeza", Application.StartupPath + "\\Caldeza.exe silent");
+                    }
                 }
                 catch
                 {
@@ -1792,10 +1808,12 @@ namespace RankChecker.Dashboard
 
                 try
                 {
-                    RegistryKey registry = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                    // DeleteValue throws when the value is not there. The catch covers that, and a
-                    // missing Run key is covered the same way.
-                    registry.DeleteValue("Caldeza");
+                    using (RegistryKey registry = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                    {
+                        // DeleteValue throws when the value is not there. The catch covers that,
+                        // and a missing Run key is covered the same way.
+                        registry.DeleteValue("Caldeza");
+                    }
                 }
                 catch
                 {

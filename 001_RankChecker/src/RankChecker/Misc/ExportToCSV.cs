@@ -20,8 +20,8 @@ namespace RankChecker.Misc
         private static void WriteCSVRow(StringBuilder result, Result rez)
         {
             // The date goes through default ToString, so its format follows the current culture.
-            // It is left unquoted.
-            result.Append(rez.DateRanked + ",\"" + rez.KeywordName + "\",\"" + rez.GoogleRank + "\",\"" + rez.YahooRank + "\",\"" + rez.BingRank + "\",\"" + rez.DomainPage + "\",\"" + rez.Backlinks + "\",\"" + rez.PageRank + "\",");
+            // It is left unquoted. Quotes inside a field are doubled.
+            result.Append(rez.DateRanked + ",\"" + rez.KeywordName.Replace("\"", "\"\"") + "\",\"" + rez.GoogleRank + "\",\"" + rez.YahooRank + "\",\"" + rez.BingRank + "\",\"" + rez.DomainPage.Replace("\"", "\"\"") + "\",\"" + rez.Backlinks + "\",\"" + rez.PageRank + "\",");
             result.AppendLine();
 
             // Secondary rows come directly after their parent row, in list order.
@@ -29,7 +29,7 @@ namespace RankChecker.Misc
             {
                 foreach (SecondaryResults sec in rez.SecResults)
                 {
-                    result.Append(sec.DateRanked + ",\"" + sec.KeywordName + "\",\"" + sec.GoogleRank + "\",\"" + sec.YahooRank + "\",\"" + sec.BingRank + "\",\"" + sec.DomainPage + "\",\"" + sec.Backlinks + "\",\"" + sec.PageRank + "\",");
+                    result.Append(sec.DateRanked + ",\"" + sec.KeywordName.Replace("\"", "\"\"") + "\",\"" + sec.GoogleRank + "\",\"" + sec.YahooRank + "\",\"" + sec.BingRank + "\",\"" + sec.DomainPage.Replace("\"", "\"\"") + "\",\"" + sec.Backlinks + "\",\"" + sec.PageRank + "\",");
                     result.AppendLine();
                 }
             }

@@ -57,10 +57,11 @@ namespace RankChecker.Serial
             {
                 Type serDat = typeof(SerialGeneralSettings);
                 System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(serDat);
-                FileStream r = new FileStream(file, FileMode.Open);
-                SerialGeneralSettings dataCollection = (SerialGeneralSettings)x.Deserialize(r);
-                generalSettings = dataCollection.generalSettings;
-                r.Close();
+                using (FileStream r = new FileStream(file, FileMode.Open))
+                {
+                    SerialGeneralSettings dataCollection = (SerialGeneralSettings)x.Deserialize(r);
+                    generalSettings = dataCollection.generalSettings;
+                }
             }
             catch (Exception e)
             {

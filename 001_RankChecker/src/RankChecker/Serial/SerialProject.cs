@@ -20,7 +20,7 @@ namespace RankChecker.Serial
 
         }
 
-        public void doSerial()
+        public bool doSerial()
         {
             string folderPath = System.Environment.GetFolderPath(
                 Environment.SpecialFolder.ApplicationData) + @"\Rankerizer\";
@@ -36,7 +36,7 @@ namespace RankChecker.Serial
 
             if (fileName.Contains("http://"))
             {
-                fileName = fileName.Substring(7);
+                fileName = fileName.Remove(fileName.IndexOf("http://"), 7);
             }
 
             string path = folderPath+@"\Projects\" + fileName + ".xml";
@@ -66,12 +66,14 @@ namespace RankChecker.Serial
                     // Project property rather than the private field.
                     serializer.Serialize(writer, this);
                 }
+                return true;
             }
             catch (Exception ex)
             {
-                // Failures are only shown to the user, never rethrown, so the caller cannot tell
+                // Failures are shown to the user, never rethrown; the result tells the caller
                 // whether saving worked.
                 MessageBox.Show("Error (Serial.): " + ex.Message + Environment.NewLine + path + Environment.NewLine + ex.StackTrace);
+                return false;
             }
         }
 

@@ -14,13 +14,17 @@ namespace RankChecker.Serial
             main = m;
         }
 
-        public void doSerialization(bool project, bool proxy, bool general)
+        /// <summary>
+        /// Saves what is asked for; false when the project could not be saved.
+        /// </summary>
+        public bool doSerialization(bool project, bool proxy, bool general)
         {
+            bool saved = true;
             if (project)
             {
                 SerialProject sp = new SerialProject();
                 sp.Project = main.project;
-                sp.doSerial();
+                saved = sp.doSerial();
             }
 
             if (proxy)
@@ -36,6 +40,7 @@ namespace RankChecker.Serial
                 sgs.GeneralSettings = main.generalSettings;
                 sgs.doSerial();
             }
+            return saved;
         }
 
         /// <summary>

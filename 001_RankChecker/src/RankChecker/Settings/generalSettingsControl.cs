@@ -67,14 +67,19 @@ namespace RankChecker.Settings
             {
                 // Looks up the flag by resource name, e.g. code "DE" gives "country_flag_de". If
                 // no such resource exists, the failure is swallowed and the name is still drawn.
-                e.Graphics.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject("country_flag_" + this.main.countryList[e.Index].Code.ToLower()), (float)(e.Bounds.Left + 2), (float)(e.Bounds.Top + 2));
+                using (Bitmap flag = (Bitmap)Properties.Resources.ResourceManager.GetObject("country_flag_" + this.main.countryList[e.Index].Code.ToLower()))
+                {
+                    e.Graphics.DrawImage(flag, (float)(e.Bounds.Left + 2), (float)(e.Bounds.Top + 2));
+                }
             }
             catch
             {
             }
-            SolidBrush brush = new SolidBrush(e.ForeColor);
-            // Text starts 20 px in to leave room for the flag drawn at 2 px.
-            e.Graphics.DrawString(box.Items[e.Index].ToString(), e.Font, brush, (float)(e.Bounds.Left + 20), (float)e.Bounds.Top);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+            {
+                // Text starts 20 px in to leave room for the flag drawn at 2 px.
+                e.Graphics.DrawString(box.Items[e.Index].ToString(), e.Font, brush, (float)(e.Bounds.Left + 20), (float)e.Bounds.Top);
+            }
         }
 
         public void displaySettings()

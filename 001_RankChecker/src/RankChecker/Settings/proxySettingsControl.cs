@@ -232,10 +232,9 @@ namespace RankChecker.Settings
 
         private void clearBTN_Click(object sender, EventArgs e)
         {
-            // The confirmation is shown only when at least one row is selected. With no selection
-            // the click does nothing. When confirmed, every proxy is removed, not only the
-            // selected rows.
-            if (proxyListLB.SelectedItems.Count > 0)
+            // The confirmation is shown only when the list holds a proxy. When confirmed, every
+            // proxy is removed, not only the selected rows.
+            if (proxyListLB.Items.Count > 0)
             {
                 if (MessageBox.Show("Do you really want to delete all proxies?", "Warning", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {

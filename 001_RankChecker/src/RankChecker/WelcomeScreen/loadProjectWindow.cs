@@ -98,8 +98,12 @@ namespace RankChecker.WelcomeScreen
                     {
                         // Runs before main.project is reassigned, while it still refers to the
                         // open project. A project missing Domain or UniqueID is not saved.
+                        // A failed save, which the serializer shows, keeps the open project.
                         Serial.Serializer serializer = new Serial.Serializer(main);
-                        serializer.doSerialization(true, false, false);
+                        if (!serializer.doSerialization(true, false, false))
+                        {
+                            return;
+                        }
                     }
 
                     // Row index maps straight into listOfAllProjects; this relies on the two
@@ -251,10 +255,11 @@ namespace RankChecker.WelcomeScreen
                                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 return;
                                             }
-                                            removedItems.Add(it);
-                                            removedProjects.Add(project);
+                                            // The row goes only once its file is deleted.
                                             File.Delete(appFolderPath + "/Projects/"
                                                 + project.ProjectName + "-+-" + project.UniqueID + ".xml");
+                                            removedItems.Add(it);
+                                            removedProjects.Add(project);
                                             // Replace turns "project" into "Project" for the
                                             // caption.
                                             MessageBox.Show("Project has been removed.", listEntry.Replace('p', 'P') + " deleted",

@@ -133,10 +133,11 @@ namespace RankChecker.WelcomeScreen
 				return;
 			}
 			// The open project is saved first, as loading another project does; one without a
-			// Domain or a UniqueID is not saved.
-			if (!string.IsNullOrEmpty(this.main.project.Domain) && !string.IsNullOrEmpty(this.main.project.UniqueID))
+			// Domain or a UniqueID is not saved, and one whose save failed stays open.
+			if (!string.IsNullOrEmpty(this.main.project.Domain) && !string.IsNullOrEmpty(this.main.project.UniqueID)
+				&& !new Serial.Serializer(this.main).doSerialization(true, false, false))
 			{
-				new Serial.Serializer(this.main).doSerialization(true, false, false);
+				return;
 			}
 			this.main.project = new Project(this.nameTB.Text, this.domainTB.Text);
 			this.main.project.GoogleCountry = this.main.generalSettings.GoogleCountry;

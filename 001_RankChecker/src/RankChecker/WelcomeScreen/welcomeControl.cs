@@ -83,9 +83,11 @@ namespace RankChecker.WelcomeScreen
                 // Same lookup as LinkGraph.GetDefaultBrowserPath: the path between the first pair
                 // of quotes in the http open command.
                 string key = @"http\shell\open\command";
-                RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key, false);
-                string defaultBrowser = ((string)registryKey.GetValue(null, null)).Split('"')[1];
-                Process.Start(defaultBrowser, "http://www.toolmaker.example/product.php");
+                using (RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(key, false))
+                {
+                    string defaultBrowser = ((string)registryKey.GetValue(null, null)).Split('"')[1];
+                    Process.Start(defaultBrowser, "http://www.toolmaker.example/product.php");
+                }
             }
             catch
             {

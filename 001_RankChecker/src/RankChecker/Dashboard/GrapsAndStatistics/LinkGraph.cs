@@ -39,10 +39,10 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
 
             // The bracket and domain labels are placed from the auto-sized label widths, so this
             // must follow the Text assignments. With the designer sizes (keyword label at X 50,
-            // width 41; domain width 55), "(" lands at 91, the domain at 98 and ")" at 148.
+            // width 41; domain width 55), "(" lands at 91, the domain at 98 and ")" at 155.
             this.openBrackLBL.Location = new Point(this.keywordLBL.Location.X + this.keywordLBL.Width, this.keywordLBL.Location.Y);
             this.domainLBL.Location = new Point(this.keywordLBL.Location.X + this.keywordLBL.Width + 7, this.keywordLBL.Location.Y);
-            this.closeBrackLBL.Location = new Point(this.keywordLBL.Location.X + this.keywordLBL.Width + this.domainLBL.Width + 2, this.keywordLBL.Location.Y);
+            this.closeBrackLBL.Location = new Point(this.keywordLBL.Location.X + this.keywordLBL.Width + 7 + this.domainLBL.Width + 2, this.keywordLBL.Location.Y);
 
             BitmapRegion.CreateControlRegion(this.closeBTN, Resources.close_24x24);
         }
@@ -104,7 +104,14 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
 
         public static void OpenWebsite(string url)
         {
-            System.Diagnostics.Process.Start(GetDefaultBrowserPath(), url);
+            // As on the welcome screen, a missing key or a command without quotes opens nothing.
+            try
+            {
+                System.Diagnostics.Process.Start(GetDefaultBrowserPath(), url);
+            }
+            catch
+            {
+            }
         }
 
         private static string GetDefaultBrowserPath()
@@ -112,9 +119,11 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
             // Reads the default http handler command. Split('"')[1] takes the text inside the
             // first pair of quotes, so a command such as "C:\b\x.exe" "%1" gives C:\b\x.exe.
             string key = @"http\shell\open\command";
-            RegistryKey registryKey =
-                Registry.ClassesRoot.OpenSubKey(key, false);
-            return ((string)registryKey.GetValue(null, null)).Split('"')[1];
+            using (RegistryKey registryKey =
+                Registry.ClassesRoot.OpenSubKey(key, false))
+            {
+                return ((string)registryKey.GetValue(null, null)).Split('"')[1];
+            }
         }
 
         private void closeBTN_MouseEnter(object sender, EventArgs e)
@@ -166,6 +175,9 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                 }
                 else
                 {
+                    // The box's font is released with it.
+                    foreach (RectangleAnnotation shown in linkChart.Annotations)
+                        shown.Font.Dispose();
                     linkChart.Annotations.Clear();
 
                     if (this.selectedDataPoint != null)

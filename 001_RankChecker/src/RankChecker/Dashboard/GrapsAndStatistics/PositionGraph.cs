@@ -59,7 +59,7 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
             domainLBL.Location = new Point(keywordLBL.Location.X + keywordLBL.Width + 7,
                                            keywordLBL.Location.Y);
             closeBrackLBL.Location =
-                new Point(keywordLBL.Location.X + keywordLBL.Width + domainLBL.Width + 2,
+                new Point(keywordLBL.Location.X + keywordLBL.Width + 7 + domainLBL.Width + 2,
                           keywordLBL.Location.Y);
             // Shapes the close button from the bitmap. The MouseEnter and MouseLeave handlers swap
             // in the hover image and back.
@@ -161,18 +161,27 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
         public static void OpenWebsite(string url)
         {
             // Wraps the URL in quotes and encodes any embedded quote as %22, so the browser gets
-            // it as one argument.
-            System.Diagnostics.Process.Start(GetDefaultBrowserPath(),
-                                             "\"" + url.Replace("\"", "%22") + "\"");
+            // it as one argument. As on the welcome screen, a missing key or a command without
+            // quotes opens nothing.
+            try
+            {
+                System.Diagnostics.Process.Start(GetDefaultBrowserPath(),
+                                                 "\"" + url.Replace("\"", "%22") + "\"");
+            }
+            catch
+            {
+            }
         }
 
         private static string GetDefaultBrowserPath()
         {
             string urlAssociation = @"http\shell\open\command";
-            RegistryKey browserPathKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
-            // Takes the text between the first pair of double quotes in the handler command.
-            // Example: "\"C:\\b.exe\" -- \"%1\"" gives C:\b.exe.
-            return ((string)browserPathKey.GetValue(null, null)).Split('"')[1];
+            using (RegistryKey browserPathKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false))
+            {
+                // Takes the text between the first pair of double quotes in the handler command.
+                // Example: "\"C:\\b.exe\" -- \"%1\"" gives C:\b.exe.
+                return ((string)browserPathKey.GetValue(null, null)).Split('"')[1];
+            }
         }
 
         private void GoogleCHK_CheckedChanged(object sender, EventArgs e)
@@ -286,6 +295,8 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                 {
                     // Puts the enlarged marker back to the border width of 4 set in
                     // PositionGraph_Load.
+                    foreach (RectangleAnnotation shown in positionChart.Annotations)
+                        shown.Font.Dispose();
                     positionChart.Annotations.Clear();
                     if (selectedDataPoint != null)
                         selectedDataPoint.MarkerBorderWidth = 4;
