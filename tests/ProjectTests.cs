@@ -156,6 +156,7 @@ namespace Tests
         [InlineData("ExitFromTrayBar")]
         public void Exit_FromTheMenuOrTheTray_WithAnAutoRunProject_AsksFirst_ThenExits(string handler)
         {
+            EmptyRunKey();
             MainForm main = StartMain();
             main.project = Samples.Project("Shop");
             main.project.AutoRun = true;

@@ -4,8 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -357,6 +359,10 @@ namespace Tests
                 }
             }
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Port);
+            // The stand-in update server's certificate is trusted here, as stubs/start installs it.
+            X509Certificate2 updateServer = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates.pfx"), "");
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || updateServer.Thumbprint == new X509Certificate2(certificate).Thumbprint;
         }
 
         /// <summary>

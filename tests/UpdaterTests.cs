@@ -34,7 +34,7 @@ namespace Tests
             GetVersion version = new GetVersion();
 
             Assert.Equal(new[] { 1, 0, 0 }, new[] { version.Version1, version.Version2, version.Build });
-            Assert.Equal("http://updates.example/setup.exe", version.installerURL);
+            Assert.Equal("https://updates.example/setup.exe", version.installerURL);
             Assert.Equal("A new version is available. Install it now?", version.Message);
         }
 
@@ -84,15 +84,16 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("http://updates.example/missing.exe")]
-        [InlineData("not an address")]
-        public void NewerVersion_WhoseInstallerCannotBeHad_SaysSo_AndStaysOffered(string installer)
+        [InlineData("https://updates.example/missing.exe", true)]
+        [InlineData("http://updates.example/setup.exe", false)]
+        [InlineData("not an address", false)]
+        public void NewerVersion_WhoseInstallerCannotBeHad_SaysSo_AndStaysOffered(string installer, bool ended)
         {
             Installed("0***9***0");
             Process program = Process.Start("sleep", "60");
             string published = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "version.txt");
             string line = File.ReadAllText(published);
-            File.WriteAllText(published, line.Replace("http://updates.example/setup.exe", installer));
+            File.WriteAllText(published, line.Replace("https://updates.example/setup.exe", installer));
             try
             {
                 var titles = Ui.Run(() =>
@@ -110,6 +111,10 @@ namespace Tests
             }
             Assert.Equal("0***9***0", File.ReadAllText(Path.Combine(Folder, "version.cfg")));
             Assert.False(File.Exists(Path.Combine(Folder, "setup.log")));
+            // Only a setup over HTTPS is fetched, and only then is the program ended.
+            Assert.Equal(ended, program.WaitForExit(ended ? 5000 : 0));
+            if (!ended)
+                program.Kill();
         }
 
         [Fact]

@@ -12,8 +12,9 @@ namespace Update
 	{
 		public GetVersion()
 		{
-			//The check page returns the version, the installer url and a message
-			string checkversion = "http://updates.example/checkVersion.php";
+			//The check page returns the version, the installer url and a message, over HTTPS so
+			//that they come from the update server
+			string checkversion = "https://updates.example/checkVersion.php";
 			
 			//Get the response
 			string response = getResponse(checkversion);

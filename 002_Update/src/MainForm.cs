@@ -258,6 +258,12 @@ namespace Update
 			//Kill the process
 			try
 			{
+				//Only a setup from the update server, over HTTPS, is run
+				if (!version.installerURL.StartsWith("https://"))
+				{
+					throw new WebException("The setup isn't served over HTTPS");
+				}
+
 				//Stop the process
 				Process p = Process.GetProcessById(this.pID);
 				p.Kill();

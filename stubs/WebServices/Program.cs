@@ -1,16 +1,21 @@
 // Stand-in for the outside web services that the rank checker and its updater call: an HTTP
 // proxy on 127.0.0.1 that answers, by the Host and path of each request, as the search engines
 // (Google, Yahoo, Bing), the PageRank service, the backlink index and the update server would,
-// computed from corpus.txt. Started without a port, it is the stand-in setup program that the
-// update server hands out: it only records that it ran.
+// computed from corpus.txt. The update server answers only over HTTPS (a CONNECT through the
+// proxy), with the certificate in updates.pfx, whose public part is updates.pem. Started without
+// a port, it is the stand-in setup program that the update server hands out: it only records
+// that it ran.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Security;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -24,6 +29,7 @@ namespace WebServices
         /// </summary>
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
         private static Corpus corpus;
+        private static X509Certificate2 certificate;
 
         public static void Main(string[] args)
         {
@@ -33,6 +39,7 @@ namespace WebServices
                 return;
             }
             corpus = new Corpus(Path.Combine(Folder, "corpus.txt"));
+            certificate = new X509Certificate2(Path.Combine(Folder, "updates.pfx"), "");
             TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
             listener.Start();
             Console.WriteLine("Listening on 127.0.0.1:" + args[0]);
@@ -46,10 +53,11 @@ namespace WebServices
         private static void Serve(TcpClient client)
         {
             using (client)
-            using (NetworkStream stream = client.GetStream())
+            using (Stream network = client.GetStream())
             {
                 try
                 {
+                    Stream stream = network;
                     StreamReader reader = new StreamReader(stream, Encoding.ASCII);
                     string[] requestLine = (reader.ReadLine() ?? "").Split(' ');
                     if (requestLine.Length < 2)
@@ -61,7 +69,25 @@ namespace WebServices
                         if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
                             host = line.Substring(5).Trim();
                     }
-                    Uri uri = requestLine[1].StartsWith("http://") ? new Uri(requestLine[1]) : new Uri("http://" + host + requestLine[1]);
+                    string scheme = "http://";
+                    if (requestLine[0] == "CONNECT")
+                    {
+                        // An HTTPS request: the tunnel is answered here, with TLS inside it.
+                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        network.Write(established, 0, established.Length);
+                        SslStream tls = new SslStream(network);
+                        tls.AuthenticateAsServer(certificate, false, SslProtocols.Tls12, false);
+                        stream = tls;
+                        reader = new StreamReader(stream, Encoding.ASCII);
+                        requestLine = (reader.ReadLine() ?? "").Split(' ');
+                        while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                        {
+                            if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
+                                host = line.Substring(5).Trim();
+                        }
+                        scheme = "https://";
+                    }
+                    Uri uri = requestLine[1].StartsWith("http://") ? new Uri(requestLine[1]) : new Uri(scheme + host + requestLine[1]);
                     string contentType = "text/html; charset=utf-8";
                     byte[] body = Answer(uri, ref contentType);
                     string status = body == null ? "404 Not Found" : "200 OK";
@@ -130,12 +156,12 @@ namespace WebServices
                 contentType = "text/xml";
                 return Encoding.UTF8.GetBytes(xml.ToString());
             }
-            else if (host == "updates.example" && path == "/checkVersion.php")
+            else if (host == "updates.example" && uri.Scheme == "https" && path == "/checkVersion.php")
             {
                 contentType = "text/plain";
                 return Encoding.UTF8.GetBytes(File.ReadAllText(Path.Combine(Folder, "version.txt")).Trim());
             }
-            else if (host == "updates.example" && path == "/setup.exe")
+            else if (host == "updates.example" && uri.Scheme == "https" && path == "/setup.exe")
             {
                 contentType = "application/octet-stream";
                 return File.ReadAllBytes(typeof(Program).Assembly.Location);
