@@ -1027,7 +1027,7 @@ namespace RankChecker.Dashboard
 
                     if (phraseCHK.Checked)
                     {
-                        // Quotes are added after the '+' replacement. OpenWebsite later turns them
+                        // Quotes are added after the encoding. OpenWebsite later turns them
                         // into %22.
                         packedKeyword = '"' + packedKeyword + '"';
                     }
