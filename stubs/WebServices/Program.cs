@@ -58,33 +58,30 @@ namespace WebServices
                 try
                 {
                     Stream stream = network;
-                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-                    string[] requestLine = (reader.ReadLine() ?? "").Split(' ');
-                    if (requestLine.Length < 2)
-                        return;
-                    string host = null;
-                    string line;
-                    while (!string.IsNullOrEmpty(line = reader.ReadLine()))
-                    {
-                        if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
-                            host = line.Substring(5).Trim();
-                    }
                     string scheme = "http://";
-                    if (requestLine[0] == "CONNECT")
+                    string[] requestLine;
+                    string host = null;
+                    while (true)
                     {
-                        // An HTTPS request: the tunnel is answered here, with TLS inside it.
-                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
-                        network.Write(established, 0, established.Length);
-                        SslStream tls = new SslStream(network);
-                        tls.AuthenticateAsServer(certificate, false, SslProtocols.Tls12, false);
-                        stream = tls;
-                        reader = new StreamReader(stream, Encoding.ASCII);
+                        StreamReader reader = new StreamReader(stream, Encoding.ASCII);
                         requestLine = (reader.ReadLine() ?? "").Split(' ');
+                        if (requestLine.Length < 2)
+                            return;
+                        string line;
                         while (!string.IsNullOrEmpty(line = reader.ReadLine()))
                         {
                             if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
                                 host = line.Substring(5).Trim();
                         }
+                        if (requestLine[0] != "CONNECT")
+                            break;
+                        // An HTTPS request: the tunnel is answered here, and the request inside
+                        // it is read over TLS.
+                        byte[] established = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        network.Write(established, 0, established.Length);
+                        SslStream tls = new SslStream(network);
+                        tls.AuthenticateAsServer(certificate, false, SslProtocols.Tls12, false);
+                        stream = tls;
                         scheme = "https://";
                     }
                     Uri uri = requestLine[1].StartsWith("http://") ? new Uri(requestLine[1]) : new Uri(scheme + host + requestLine[1]);

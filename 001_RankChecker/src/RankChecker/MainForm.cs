@@ -572,16 +572,13 @@ namespace RankChecker
         /// <summary>
         /// Tray "Exit" handler. It goes through Application.Exit, so the FormClosing logic (Run
         /// entry, exit prompt) applies, without hiding to the tray. Only when the window has closed
-        /// is the tray icon disposed and the message loop told to end.
+        /// is the tray icon disposed.
         /// </summary>
         private void ExitFromTrayBar(object sender, EventArgs e)
         {
             Application.Exit();
             if (this.IsDisposed)
-            {
                 this.trayIcon.Dispose();
-                Application.Exit();
-            }
         }
 
         /// <summary>
