@@ -158,9 +158,9 @@ namespace Tests
             TreeListView tree = Tree(board);
             tree.Items[0].Checked = true;
 
-            Ui.Click(board, "visitGoogletoolStripMenuItem1_Click");
-            Ui.Click(board, "visitYahootoolStripMenuItem1_Click");
-            Ui.Click(board, "visitBingtoolStripMenuItem1_Click");
+            Ui.Click(board, "visitGoogleToolStripMenuItem_Click");
+            Ui.Click(board, "visitYahooResultsToolStripMenuItem_Click");
+            Ui.Click(board, "visitBingResultsToolStripMenuItem_Click");
             Ui.Click(board, "showBacklinksDataToolStripMenuItem_Click");
             ClickCell(tree, 0, "Google", 1);
             ClickCell(tree, 0, "Bing", 1);

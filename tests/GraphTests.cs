@@ -92,7 +92,7 @@ namespace Tests
             MainForm main = StartMain();
             dashboard board = DashboardTests.Open(main, History());
             DashboardTests.Tree(board).Items[0].Checked = true;
-            Ui.Click(board, "generateRanksGraphToolStripMenuItem1_Click");
+            Ui.Click(board, "generateLinksGraphToolStripMenuItem_Click");
 
             SplitContainer split = Ui.Get<SplitContainer>(board, "splitContainer");
             LinkGraph graph = (LinkGraph)split.Panel2.Controls[0].Controls[0];

@@ -12,7 +12,7 @@ namespace Tests
         {
             MainForm main = StartMain();
 
-            Ui.Run(() => Ui.Click(main, "zToolStripMenuItem_Click"), form =>
+            Ui.Run(() => Ui.Click(main, "aboutToolStripMenuItem_Click"), form =>
             {
                 Assert.Equal("RankChecker", Ui.Get<Label>(form, "titleLBL").Text);
                 Assert.Equal("Version " + typeof(MainForm).Assembly.GetName().Version, Ui.Get<Label>(form, "versionLBL").Text);

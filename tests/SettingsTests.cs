@@ -20,7 +20,7 @@ namespace Tests
             MainForm main = StartMain();
             int germany = main.countryList.FindIndex(c => c.Code == "DE");
 
-            Ui.Run(() => Ui.Click(main, "yToolStripMenuItem_Click"),
+            Ui.Run(() => Ui.Click(main, "generalToolStripMenuItem_Click"),
                 form =>
                 {
                     Control settings = Content(form);
@@ -46,7 +46,7 @@ namespace Tests
             MainForm main = StartMain();
             main.generalSettings.DelaySearches = 900;
 
-            var titles = Ui.Run(() => Ui.Click(main, "yToolStripMenuItem_Click"),
+            var titles = Ui.Run(() => Ui.Click(main, "generalToolStripMenuItem_Click"),
                 form =>
                 {
                     Ui.Get<TextBox>(Content(form), "delayTB").Text = "abc";

@@ -43,8 +43,8 @@ namespace Update
 		private string getResponse(string url)
 		{
 			//Open the HTTP Version
-			WebRequest rr = WebRequest.Create(url);
-			rr.ContentType = "application/x-www-form-urlencoded";
+			WebRequest request = WebRequest.Create(url);
+			request.ContentType = "application/x-www-form-urlencoded";
 			
 			//HttpWebResponse
 			HttpWebResponse response;
@@ -52,7 +52,7 @@ namespace Update
 			//Attempt to get the response
 			try
 			{
-				response = (HttpWebResponse)rr.GetResponse();
+				response = (HttpWebResponse)request.GetResponse();
 			}
 			catch
 			{
@@ -62,9 +62,9 @@ namespace Update
 
 			//If the response didn't kill it then return
 			using (response)
-			using (StreamReader sm = new StreamReader(response.GetResponseStream()))
+			using (StreamReader reader = new StreamReader(response.GetResponseStream()))
 			{
-				return sm.ReadToEnd();
+				return reader.ReadToEnd();
 			}
 		}
 
@@ -74,11 +74,11 @@ namespace Update
 			try
 			{
 				//Replace all *** with *
-				string[] text = response.Replace("***", "*").Split('*');
+				string[] fields = response.Replace("***", "*").Split('*');
 				
-				//Px the number out of the items
+				//Parse the number out of the items
 				int num;
-				if (!Int32.TryParse(text[0], out num))
+				if (!Int32.TryParse(fields[0], out num))
 				{
 					Version1 = 0;
 				}
@@ -87,8 +87,8 @@ namespace Update
 					Version1 = num;
 				}
 				
-				//Px the number out of the items
-				if (!Int32.TryParse(text[1], out num))
+				//Parse the number out of the items
+				if (!Int32.TryParse(fields[1], out num))
 				{
 					Version2 = 0;
 				}
@@ -97,8 +97,8 @@ namespace Update
 					Version2 = num;
 				}
 				
-				//Px the number out of the items
-				if (!Int32.TryParse(text[2], out num))
+				//Parse the number out of the items
+				if (!Int32.TryParse(fields[2], out num))
 				{
 					Build = 0;
 				}
@@ -107,8 +107,8 @@ namespace Update
 					Build = num;
 				}
 				
-				installerURL = text[3];
-				Message = text[4];
+				installerURL = fields[3];
+				Message = fields[4];
 			}
 			catch
 			{

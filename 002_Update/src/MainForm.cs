@@ -144,9 +144,9 @@ namespace Update
 					//Write the version
 					try
 					{
-						StreamWriter sr = new StreamWriter(path + "\\version.cfg", false);
-						sr.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
-						sr.Close();
+						StreamWriter writer = new StreamWriter(path + "\\version.cfg", false);
+						writer.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
+						writer.Close();
 					}
 					catch
 					{
@@ -166,16 +166,16 @@ namespace Update
 				int build = 0;
 
 				//Open the version file
-				StreamReader re = new StreamReader(path + "\\version.cfg");
-				string read = re.ReadLine();
-				re.Close();
+				StreamReader reader = new StreamReader(path + "\\version.cfg");
+				string read = reader.ReadLine();
+				reader.Close();
 
-				//Px the numbers out of the file using the format %d***%d***%d
-				string[] chars = read.Replace("***", "*").Split('*');
+				//Parse the numbers out of the file using the format %d***%d***%d
+				string[] fields = read.Replace("***", "*").Split('*');
 				
 				//Parse version 1
 				int version;
-				if (!Int32.TryParse(chars[0], out version))
+				if (!Int32.TryParse(fields[0], out version))
 				{
 					version1 = 0;
 				}
@@ -185,7 +185,7 @@ namespace Update
 				}
 
 				//Parse version 2
-				if (!Int32.TryParse(chars[1], out version))
+				if (!Int32.TryParse(fields[1], out version))
 				{
 					version2 = 0;
 				}
@@ -195,7 +195,7 @@ namespace Update
 				}
 				
 				//Parse build
-				if (!Int32.TryParse(chars[2], out version))
+				if (!Int32.TryParse(fields[2], out version))
 				{
 					build = 0;
 				}
@@ -311,9 +311,9 @@ namespace Update
 				GetVersion version = (GetVersion)e.UserState;
 				try
 				{
-					StreamWriter sr = new StreamWriter(path + "\\version.cfg", false);
-					sr.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
-					sr.Close();
+					StreamWriter writer = new StreamWriter(path + "\\version.cfg", false);
+					writer.Write(version.Version1.ToString() + "***" + version.Version2.ToString() + "***" + version.Build.ToString());
+					writer.Close();
 				}
 				catch
 				{

@@ -447,7 +447,7 @@ namespace RankChecker
                 e.Cancel = true;
         }
 
-        private void yToolStripMenuItem_Click(object sender, EventArgs e)
+        private void generalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RankChecker.Settings.Preference pref = new Settings.Preference(this, true);
             pref.ShowDialog();
@@ -535,7 +535,7 @@ namespace RankChecker
             Application.Exit();
         }
 
-        private void zToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RankChecker.WelcomeScreen.AboutBox ab = new WelcomeScreen.AboutBox();
             ab.ShowDialog();

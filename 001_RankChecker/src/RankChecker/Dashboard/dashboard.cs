@@ -23,7 +23,7 @@ namespace RankChecker.Dashboard
     /// </summary>
     public class dashboard : UserControl
     {
-        private ColumnHeader columnHeader1;
+        private ColumnHeader bing;
         private System.ComponentModel.IContainer components;
         private ColumnHeader google;
         private string lastItemCompared = string.Empty;
@@ -70,7 +70,7 @@ namespace RankChecker.Dashboard
         private ToolStripMenuItem updateSelectedItemsToolStripMenu;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem generatePositionGraphToolStripMenuItem;
-        private ToolStripMenuItem generateLinksGraphToolStripMenuItem1;
+        private ToolStripMenuItem generateLinksGraphToolStripMenuItem;
         private Panel panel1;
         private TreeListView treeListView;
         private OLVColumn olvColumn1;
@@ -661,7 +661,7 @@ namespace RankChecker.Dashboard
 
         }
 
-        private void generateRanksGraphToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void generateLinksGraphToolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<string> keywordsChecked = new List<string>();
 
@@ -950,7 +950,7 @@ namespace RankChecker.Dashboard
             }
         }
 
-        private void visitGoogletoolStripMenuItem1_Click(object sender, EventArgs e)
+        private void visitGoogleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<string> keywordsChecked = new List<string>();
 
@@ -997,7 +997,7 @@ namespace RankChecker.Dashboard
             }
         }
 
-        private void visitYahootoolStripMenuItem1_Click(object sender, EventArgs e)
+        private void visitYahooResultsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<string> keywordsChecked = new List<string>();
 
@@ -1039,7 +1039,7 @@ namespace RankChecker.Dashboard
             }
         }
 
-        private void visitBingtoolStripMenuItem1_Click(object sender, EventArgs e)
+        private void visitBingResultsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<string> keywordsChecked = new List<string>();
 
@@ -1893,7 +1893,7 @@ namespace RankChecker.Dashboard
             this.showBacklinksDataToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.generatePositionGraphToolStripMenuItem = new ToolStripMenuItem();
-            this.generateLinksGraphToolStripMenuItem1 = new ToolStripMenuItem();
+            this.generateLinksGraphToolStripMenuItem = new ToolStripMenuItem();
             this.optionsBottomPanel = new Panel();
             this.statusPicture = new PictureBox();
             this.statusLBL = new Label();
@@ -1924,7 +1924,7 @@ namespace RankChecker.Dashboard
             this.startBTN = new Button();
             this.stopBTN = new Button();
             this.panel1 = new Panel();
-            this.columnHeader1 = new ColumnHeader();
+            this.bing = new ColumnHeader();
             this.google = new ColumnHeader();
             this.yahoo = new ColumnHeader();
             this.keywordHeader = new ColumnHeader();
@@ -2086,7 +2086,7 @@ namespace RankChecker.Dashboard
             this.showBacklinksDataToolStripMenuItem,
             this.toolStripSeparator2,
             this.generatePositionGraphToolStripMenuItem,
-            this.generateLinksGraphToolStripMenuItem1});
+            this.generateLinksGraphToolStripMenuItem});
             this.MenuStripListView.Name = "MenuStripListView";
             this.MenuStripListView.Size = new Size(226, 192);
             // 
@@ -2096,7 +2096,7 @@ namespace RankChecker.Dashboard
             this.visitGoogleToolStripMenuItem.Name = "visitGoogleToolStripMenuItem";
             this.visitGoogleToolStripMenuItem.Size = new Size(225, 22);
             this.visitGoogleToolStripMenuItem.Text = "Visit Google Results";
-            this.visitGoogleToolStripMenuItem.Click += new EventHandler(this.visitGoogletoolStripMenuItem1_Click);
+            this.visitGoogleToolStripMenuItem.Click += new EventHandler(this.visitGoogleToolStripMenuItem_Click);
             // 
             // visitYahooResultsToolStripMenuItem
             // 
@@ -2104,7 +2104,7 @@ namespace RankChecker.Dashboard
             this.visitYahooResultsToolStripMenuItem.Name = "visitYahooResultsToolStripMenuItem";
             this.visitYahooResultsToolStripMenuItem.Size = new Size(225, 22);
             this.visitYahooResultsToolStripMenuItem.Text = "Visit Yahoo Results";
-            this.visitYahooResultsToolStripMenuItem.Click += new EventHandler(this.visitYahootoolStripMenuItem1_Click);
+            this.visitYahooResultsToolStripMenuItem.Click += new EventHandler(this.visitYahooResultsToolStripMenuItem_Click);
             // 
             // visitBingResultsToolStripMenuItem
             // 
@@ -2112,7 +2112,7 @@ namespace RankChecker.Dashboard
             this.visitBingResultsToolStripMenuItem.Name = "visitBingResultsToolStripMenuItem";
             this.visitBingResultsToolStripMenuItem.Size = new Size(225, 22);
             this.visitBingResultsToolStripMenuItem.Text = "Visit Bing Results";
-            this.visitBingResultsToolStripMenuItem.Click += new EventHandler(this.visitBingtoolStripMenuItem1_Click);
+            this.visitBingResultsToolStripMenuItem.Click += new EventHandler(this.visitBingResultsToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -2152,12 +2152,12 @@ namespace RankChecker.Dashboard
             this.generatePositionGraphToolStripMenuItem.Text = "Generate Position Graph";
             this.generatePositionGraphToolStripMenuItem.Click += new EventHandler(this.generatePositionGraphToolStripMenuItem_Click);
             // 
-            // generateLinksGraphToolStripMenuItem1
+            // generateLinksGraphToolStripMenuItem
             // 
-            this.generateLinksGraphToolStripMenuItem1.Name = "generateLinksGraphToolStripMenuItem1";
-            this.generateLinksGraphToolStripMenuItem1.Size = new Size(225, 22);
-            this.generateLinksGraphToolStripMenuItem1.Text = "Generate Links Graph";
-            this.generateLinksGraphToolStripMenuItem1.Click += new EventHandler(this.generateRanksGraphToolStripMenuItem1_Click);
+            this.generateLinksGraphToolStripMenuItem.Name = "generateLinksGraphToolStripMenuItem";
+            this.generateLinksGraphToolStripMenuItem.Size = new Size(225, 22);
+            this.generateLinksGraphToolStripMenuItem.Text = "Generate Links Graph";
+            this.generateLinksGraphToolStripMenuItem.Click += new EventHandler(this.generateLinksGraphToolStripMenuItem_Click);
             // 
             // optionsBottomPanel
             // 
@@ -2522,11 +2522,11 @@ namespace RankChecker.Dashboard
             this.panel1.Size = new Size(150, 46);
             this.panel1.TabIndex = 0;
             // 
-            // columnHeader1
+            // bing
             // 
-            this.columnHeader1.Text = "Bing";
-            this.columnHeader1.TextAlign = HorizontalAlignment.Center;
-            this.columnHeader1.Width = 70;
+            this.bing.Text = "Bing";
+            this.bing.TextAlign = HorizontalAlignment.Center;
+            this.bing.Width = 70;
             // 
             // google
             // 

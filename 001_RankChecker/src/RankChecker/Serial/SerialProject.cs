@@ -90,10 +90,10 @@ namespace RankChecker.Serial
                 using (FileStream fs = new FileStream(path, System.IO.FileMode.Open))
                 using (XmlReader reader = XmlReader.Create(fs, settings))
                 {
-                    SerialProject test = (SerialProject)serializer.Deserialize(reader);
+                    SerialProject loaded = (SerialProject)serializer.Deserialize(reader);
                     // Only Project is copied from the deserialized instance; this object itself
                     // stays the one the caller holds.
-                    this.Project = test.Project;
+                    this.Project = loaded.Project;
                 }
             }
             catch (Exception ex)

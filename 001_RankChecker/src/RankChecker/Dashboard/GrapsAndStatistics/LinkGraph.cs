@@ -152,26 +152,26 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                     this.selectedDataPoint.MarkerBorderWidth = 5;
 
                     // Create annotation
-                    RectangleAnnotation annotatation = new RectangleAnnotation();
+                    RectangleAnnotation annotation = new RectangleAnnotation();
 
                     // Set annotation position
-                    annotatation.AnchorDataPoint = linkChart.Series[0].Points[result.PointIndex];
+                    annotation.AnchorDataPoint = linkChart.Series[0].Points[result.PointIndex];
 
                     // Text
-                    annotatation.Text = "Date: " + this.keyword.Results[result.PointIndex].DateRanked.ToLongDateString() +
+                    annotation.Text = "Date: " + this.keyword.Results[result.PointIndex].DateRanked.ToLongDateString() +
                         "\nBacklinks: " + linkChart.Series[0].Points[result.PointIndex].YValues[0].ToString();
 
                     // Text attributes
-                    annotatation.ForeColor = System.Drawing.Color.Black;
-                    annotatation.Font = new Font("Arial", 8f);
+                    annotation.ForeColor = System.Drawing.Color.Black;
+                    annotation.Font = new Font("Arial", 8f);
 
                     // Border attributes
-                    annotatation.LineWidth = 1;
-                    annotatation.BackColor = System.Drawing.Color.AntiqueWhite;
-                    annotatation.LineDashStyle = ChartDashStyle.Solid;
+                    annotation.LineWidth = 1;
+                    annotation.BackColor = System.Drawing.Color.AntiqueWhite;
+                    annotation.LineDashStyle = ChartDashStyle.Solid;
 
                     // Add it to the chart
-                    linkChart.Annotations.Add(annotatation);
+                    linkChart.Annotations.Add(annotation);
                 }
                 else
                 {
