@@ -609,7 +609,6 @@ namespace RankChecker
                             sp.doDeserial(xmlPath);
                             if (sp.Project != null)
                             {
-                                bool isAutoRun = sp.Project.AutoRun;
                                 if (sp.Project.AutoRun)
                                 {
                                     return true;
@@ -719,7 +718,6 @@ namespace RankChecker
                                 pos = 4;
                                 if (sp.Project != null)
                                 {
-                                    bool isAutoRun = sp.Project.AutoRun;
                                     if (sp.Project.AutoRun)
                                     {
                                         // Compares short-date strings in the current culture. Any

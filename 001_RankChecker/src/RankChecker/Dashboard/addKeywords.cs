@@ -111,16 +111,13 @@ namespace RankChecker.Dashboard
 				MessageBox.Show("Keywords can't be empty!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			string[] array = this.keywordsTB.Lines;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string text in this.keywordsTB.Lines)
 			{
-				string text = array[i];
 				// Blank lines are skipped, but lines of spaces are kept untrimmed, and duplicates
 				// are not checked.
 				if (!string.IsNullOrEmpty(text))
 				{
-					Keyword item = new Keyword(text);
-					this.main.project.Keywords.Add(item);
+					this.main.project.Keywords.Add(new Keyword(text));
 				}
 			}
 			MessageBox.Show("Keywords have been added!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

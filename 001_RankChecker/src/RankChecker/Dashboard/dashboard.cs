@@ -118,10 +118,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -200,7 +200,7 @@ namespace RankChecker.Dashboard
         private void displayInformation()
         {
             treeListView.ClearObjects();
-            this.treeListView.CanExpandGetter = delegate(Object x) { return (x is Result && ((Result)x).SecResults.Count > 0 && x is Result); };
+            this.treeListView.CanExpandGetter = delegate(Object x) { return (x is Result && ((Result)x).SecResults.Count > 0); };
             this.treeListView.ChildrenGetter = delegate(Object x) {
                 if (x is Result)
                 {
@@ -376,7 +376,7 @@ namespace RankChecker.Dashboard
             {
                 for (int i = 0; i < treeListView.Items.Count; i++)
                 {
-                    if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                    if (treeListView.Items[i].Checked == true)
                     {
                         checkedItems++;
                         // Keeps the index of the last checked row. The checks below make sure
@@ -419,10 +419,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -511,10 +511,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -598,10 +598,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -675,10 +675,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -960,10 +960,10 @@ namespace RankChecker.Dashboard
             {
                 for (int i = 0; i < treeListView.Items.Count; i++)
                 {
-                    if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                    if (treeListView.Items[i].Checked == true)
                     {
                         checkedItems++;
-                        keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                        keywordsChecked.Add(treeListView.Items[i].Text);
                     }
                 }
             }
@@ -1007,10 +1007,10 @@ namespace RankChecker.Dashboard
             {
                 for (int i = 0; i < treeListView.Items.Count; i++)
                 {
-                    if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                    if (treeListView.Items[i].Checked == true)
                     {
                         checkedItems++;
-                        keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                        keywordsChecked.Add(treeListView.Items[i].Text);
                     }
                 }
             }
@@ -1049,10 +1049,10 @@ namespace RankChecker.Dashboard
             {
                 for (int i = 0; i < treeListView.Items.Count; i++)
                 {
-                    if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                    if (treeListView.Items[i].Checked == true)
                     {
                         checkedItems++;
-                        keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                        keywordsChecked.Add(treeListView.Items[i].Text);
                     }
                 }
             }
@@ -1104,10 +1104,10 @@ namespace RankChecker.Dashboard
                 {
                     for (int i = 0; i < treeListView.Items.Count; i++)
                     {
-                        if (((ListViewItem)treeListView.Items[i]).Checked == true)
+                        if (treeListView.Items[i].Checked == true)
                         {
                             checkedItems++;
-                            keywordsChecked.Add(((ListViewItem)treeListView.Items[i]).Text);
+                            keywordsChecked.Add(treeListView.Items[i].Text);
                         }
                     }
                 }
@@ -1612,7 +1612,7 @@ namespace RankChecker.Dashboard
             {
                 int nrKeyword = -1;
 
-                if (e.ClickCount == 1 && e.Column.Text.CompareTo("Graph") == 0 && ((e.Column.Text.CompareTo("Graph") == 0)))
+                if (e.ClickCount == 1 && e.Column.Text.CompareTo("Graph") == 0)
                 {
                     if (main.project.Keywords.Count > 0)
                     {

@@ -48,7 +48,6 @@ namespace RankChecker.Misc
                 StringBuilder csvFile = new StringBuilder();
                 WriteCSVHeaderRow(csvFile);
                 // This instance is overwritten before any use.
-                Result tempRez = new Result();
 
                 for (int i = 0; i < positions.Count; i++)
                 {
@@ -67,8 +66,7 @@ namespace RankChecker.Misc
                         if (project.Keywords[positions[i]].Results.Count > 0)
                         {
                             // The last element of Results is taken as the current result.
-                            tempRez = (Result)project.Keywords[positions[i]].Results[project.Keywords[positions[i]].Results.Count - 1];
-                            WriteCSVRow(csvFile, tempRez);
+                            WriteCSVRow(csvFile, project.Keywords[positions[i]].Results[project.Keywords[positions[i]].Results.Count - 1]);
                         }
                     }
                 }

@@ -33,8 +33,7 @@ namespace RankChecker.Serial
                     File.Delete(file);
                 }
 
-                Type serDat = typeof(SerialGeneralSettings);
-                System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(serDat);
+                System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(SerialGeneralSettings));
                 StreamWriter w = new StreamWriter(file);
                 x.Serialize(w, this);
                 w.Close();
@@ -55,8 +54,7 @@ namespace RankChecker.Serial
 
             try
             {
-                Type serDat = typeof(SerialGeneralSettings);
-                System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(serDat);
+                System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(SerialGeneralSettings));
                 using (FileStream r = new FileStream(file, FileMode.Open))
                 {
                     SerialGeneralSettings dataCollection = (SerialGeneralSettings)x.Deserialize(r);

@@ -58,8 +58,7 @@ namespace RankChecker.Serial
                     File.Delete(path);
                 }
 
-                Type objectType = typeof(SerialProject);
-                XmlSerializer serializer = new XmlSerializer(objectType);
+                XmlSerializer serializer = new XmlSerializer(typeof(SerialProject));
                 using (StreamWriter writer = new StreamWriter(path))
                 {
                     // XmlSerializer writes public read/write properties, so the file holds the

@@ -30,9 +30,7 @@ namespace RankChecker.Serial
                 if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
                 if (File.Exists(file)) File.Delete(file);
 
-                Type xmlType = typeof(SerialProxySettings);
-
-                XmlSerializer serializer = new XmlSerializer(xmlType);
+                XmlSerializer serializer = new XmlSerializer(typeof(SerialProxySettings));
 
 
                 StreamWriter strm = new StreamWriter(file);

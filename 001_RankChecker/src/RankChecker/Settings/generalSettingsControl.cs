@@ -78,7 +78,7 @@ namespace RankChecker.Settings
             using (SolidBrush brush = new SolidBrush(e.ForeColor))
             {
                 // Text starts 20 px in to leave room for the flag drawn at 2 px.
-                e.Graphics.DrawString(box.Items[e.Index].ToString(), e.Font, brush, (float)(e.Bounds.Left + 20), (float)e.Bounds.Top);
+                e.Graphics.DrawString(box.Items[e.Index].ToString(), e.Font, brush, e.Bounds.Left + 20, e.Bounds.Top);
             }
         }
 

@@ -248,7 +248,7 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                     selectedDataPoint.MarkerBorderWidth = 7;
                     RectangleAnnotation callOut = new RectangleAnnotation();
                     callOut.AnchorDataPoint =
-                        positionChart.Series[result.Series.Name.ToString()].Points[
+                        positionChart.Series[result.Series.Name].Points[
                             result.PointIndex];
 
                     // Maps the hovered point back to its entry in keyword.Results. The load loop
@@ -260,13 +260,13 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                     int calendarIndex = -1;
                     for (; searchIndex < keyword.Results.Count; searchIndex++)
                     {
-                        if ((result.Series.Name.ToString() == "Google") &&
+                        if ((result.Series.Name == "Google") &&
                             (keyword.Results[searchIndex].GoogleRank.CompareTo("-") != 0))
                             calendarIndex++;
-                        if ((result.Series.Name.ToString() == "Yahoo") &&
+                        if ((result.Series.Name == "Yahoo") &&
                             (keyword.Results[searchIndex].YahooRank.CompareTo("-") != 0))
                             calendarIndex++;
-                        if ((result.Series.Name.ToString() == "Bing") &&
+                        if ((result.Series.Name == "Bing") &&
                             (keyword.Results[searchIndex].BingRank.CompareTo("-") != 0))
                             calendarIndex++;
                         if (calendarIndex == result.PointIndex)
@@ -280,7 +280,7 @@ namespace RankChecker.Dashboard.GrapsAndStatistics
                                    keyword.Results[
                                        index].DateRanked.ToLongDateString() +
                                    "\nRank: " +
-                                   positionChart.Series[result.Series.Name.ToString()].Points[
+                                   positionChart.Series[result.Series.Name].Points[
                                        result.PointIndex].YValues[0].
                                        ToString();
 
