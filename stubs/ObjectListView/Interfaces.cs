@@ -1,5 +1,5 @@
 // Stand-in for the ObjectListView library: the interfaces that the library's pieces in
-// 001_RankChecker/src/BrightIdeasSoftware implement or name.
+// src/BrightIdeasSoftware implement or name.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
