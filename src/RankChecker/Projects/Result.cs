@@ -52,9 +52,9 @@ namespace RankChecker.Projects
         /// <summary>
         /// Searches Yahoo with no country restriction and records where the domain first appears.
         /// </summary>
-        public void calculateYahooRank(string keyword, string domain, ProxySettings proxySettings, GeneralSettings generalSettins)
+        public void calculateYahooRank(string keyword, string domain, ProxySettings proxySettings, GeneralSettings generalSettings)
         {
-            calculateYahooRank(keyword, domain, proxySettings, generalSettins, null);
+            calculateYahooRank(keyword, domain, proxySettings, generalSettings, null);
         }
 
         /// <summary>
